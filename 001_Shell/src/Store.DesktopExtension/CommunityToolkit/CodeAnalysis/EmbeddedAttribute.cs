@@ -1,0 +1,11 @@
+using System;
+
+namespace Microsoft.CodeAnalysis
+{
+    /// <summary>
+    /// Marks a type as embedded by the compiler.
+    /// </summary>
+    internal sealed class EmbeddedAttribute : Attribute
+    {
+    }
+}
