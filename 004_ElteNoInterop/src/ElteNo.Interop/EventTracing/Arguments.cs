@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// Extension that provides basic validation on input arguments.

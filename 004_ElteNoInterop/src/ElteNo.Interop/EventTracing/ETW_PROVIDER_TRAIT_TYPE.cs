@@ -1,4 +1,4 @@
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// Provider trait type.

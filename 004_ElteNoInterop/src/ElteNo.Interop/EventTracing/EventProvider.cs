@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using ElteNo.Interop.Windows;
 
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// A specialized event provider type, used through <see cref="TraceEventEtwProvider"/> and <see cref="ManifestEtwProvider"/>
@@ -70,7 +70,7 @@ internal sealed class EventProvider : IDisposable
                 void* enableCallbackPtr = (void*)Marshal.GetFunctionPointerForDelegate(EnableCallbackWrapper);
                 void* handlePtr = (void*)GCHandle.ToIntPtr(_handle);
 
-                _ = Windows.Evntprov.EventRegister(&id, enableCallbackPtr, handlePtr, (ulong*)registrationHandlePtr);
+                _ = Evntprov.EventRegister(&id, enableCallbackPtr, handlePtr, (ulong*)registrationHandlePtr);
             }
         }
     }
@@ -158,7 +158,7 @@ internal sealed class EventProvider : IDisposable
         // Only proceed if we successfully exchanged the registration handle
         if (handle != 0)
         {
-            _ = Windows.Evntprov.EventUnregister((ulong)handle);
+            _ = Evntprov.EventUnregister((ulong)handle);
 
             _handle.Free();
         }

@@ -3,7 +3,7 @@ using System.Buffers;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// A builder to create packed struct array buffers to log events with.

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using ElteNo.Interop.Windows;
 
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// A builder type to create metadata before logging events to ETW. This type is used to define the event descriptor

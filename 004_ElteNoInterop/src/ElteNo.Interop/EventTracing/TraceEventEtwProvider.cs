@@ -3,7 +3,7 @@ using System.Diagnostics.Tracing;
 using System.Runtime.CompilerServices;
 using ElteNo.Interop.Windows;
 
-namespace ElteNo.Interop.EventTracing;
+namespace Microsoft.Telemetry;
 
 /// <summary>
 /// Implements ETW support with a format compatible with the corresponding TraceLogging APIs,

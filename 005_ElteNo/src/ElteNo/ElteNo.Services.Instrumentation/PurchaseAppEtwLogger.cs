@@ -1,7 +1,8 @@
 using System;
 using System.Buffers;
 using System.Diagnostics.Tracing;
-using ElteNo.Interop.EventTracing;
+using Microsoft.Telemetry;
+using Microsoft.Telemetry.InteropServices;
 using ElteNo.Services.Instrumentation.Internal;
 
 namespace ElteNo.Services.Instrumentation;
@@ -16,7 +17,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
     private const ulong LogKeywords = 0x8000000000000004UL;
 
     /// <summary>
-    /// The <see cref="ElteNo.Interop.EventTracing.ManifestEtwProvider"/> instance managed by this logger.
+    /// The <see cref="Microsoft.Telemetry.ManifestEtwProvider"/> instance managed by this logger.
     /// </summary>
     private readonly ManifestEtwProvider _provider;
 
