@@ -6,7 +6,7 @@ namespace ElteNo.Services.Abstractions.Instrumentation
 
     internal static class CorrelationVectorHelpers
     {
-        private readonly static Regex CorrelationVectorParentRegex = new Regex(@"(?:\.\d{1,10})+", RegexOptions.Compiled);
+        private readonly static Regex CorrelationVectorParentRegex = new Regex(@"\G(?:\.\d{1,10})+\z", RegexOptions.Compiled);
 
         public const int V1CorrelationVectorCharactersLength = 16;
         public const int V2CorrelationVectorCharactersLength = 22;
