@@ -44,7 +44,7 @@ public ref struct PackedStructArrayBuilder
     }
 
     /// <inheritdoc cref="TraceEventBuilder.AppendWStringPackedStructFieldInfo"/>
-    public void AppendWStringKey(ReadOnlySpan<ushort> value)
+    public void AppendWString(ReadOnlySpan<ushort> value)
     {
         int byteLength = value.Length * 2;
         int totalLengthWithoutTerminator = 2 + byteLength;
@@ -67,6 +67,9 @@ public ref struct PackedStructArrayBuilder
 
     /// <inheritdoc cref="TraceEventBuilder.AppendInt32PackedStructFieldInfo"/>
     public void AppendInt32(int value) => Append(value);
+
+    /// <inheritdoc cref="TraceEventBuilder.AppendBoolPackedStructFieldInfo"/>
+    public void AppendBool(bool value) => Append(value);
 
     /// <inheritdoc cref="TraceEventBuilder.AppendUInt32PackedStructFieldInfo"/>
     public void AppendUInt32(uint value) => Append(value);
@@ -116,6 +119,24 @@ public ref struct PackedStructArrayBuilder
 
         // Return the underlying buffer with all the metadata added so far
         return _span.Slice(0, _offset);
+    }
+
+    /// <summary>
+    /// Writes the number of elements and hands over the buffer in use, rented from <see cref="ArrayPool{T}.Shared"/>:
+    /// from then on its new owner returns it, and <see cref="Dispose"/> of this builder no longer does.
+    /// </summary>
+    /// <param name="numberOfElements">The number of elements in the current struct array.</param>
+    /// <param name="sizeInBytes">The byte size of the current struct array, element count included.</param>
+    /// <returns>The buffer with the element count followed by the struct array.</returns>
+    public byte[] DangerousWriteElementCountAndGetArray(int numberOfElements, ref uint sizeInBytes)
+    {
+        _ = DangerousWriteElementCountAndGetBuffer(numberOfElements, out sizeInBytes);
+
+        byte[] buffer = _buffer;
+
+        this = default;
+
+        return buffer;
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Tracing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Text;
 using ElteNo.Interop.Windows;
 
 namespace Microsoft.Telemetry;
@@ -54,20 +53,20 @@ public ref struct TraceEventBuilder
     /// <summary>
     /// Creates a new <see cref="TraceEventBuilder"/> value with the specified parameters.
     /// </summary>
-    /// <param name="id">The ID of the event.</param>
+    /// <param name="eventId">The ID of the event.</param>
     /// <param name="channel">The channel for the event.</param>
     /// <param name="level">The event level.</param>
     /// <param name="opcode">The kind of the event.</param>
     /// <param name="task">The specific task category of the event.</param>
-    /// <param name="keyword">The event keywords.</param>
+    /// <param name="keywords">The event keywords.</param>
     /// <returns>A new <see cref="TraceEventBuilder"/> value with the specified parameters.</returns>
     public static unsafe TraceEventBuilder Create(
-        ushort id,
-        byte channel,
+        ushort eventId,
+        EventChannel channel,
         EventLevel level,
         EventOpcode opcode,
         EventTask task,
-        ulong keyword)
+        EventKeywords keywords)
     {
         TraceEventBuilder builder = default;
 
@@ -79,7 +78,7 @@ public ref struct TraceEventBuilder
         builder._descriptorsOffset = sizeof(EVENT_DATA_DESCRIPTOR) * 2;
 
         // Initialize the event descriptor
-        CreateEventDescriptor(id, channel, (WINEVENT_LEVEL)(byte)level, (WINEVENT_OPCODE)(byte)opcode, (ushort)task, keyword, out builder._eventDescriptor);
+        CreateEventDescriptor(eventId, (byte)channel, (WINEVENT_LEVEL)(byte)level, (WINEVENT_OPCODE)(byte)opcode, (ushort)task, (ulong)keywords, out builder._eventDescriptor);
 
         return builder;
     }
@@ -93,9 +92,9 @@ public ref struct TraceEventBuilder
     /// <summary>
     /// Appends an event tag and a new event name to the current buffers.
     /// </summary>
-    /// <param name="eventTag">The event tag to append. It must have a valid <c>MICROSOFT_EVENTTAG_*</c> value.</param>
-    /// <param name="eventName">The name of this specific event instance.</param>
-    public void AppendEventTagAndName(uint eventTag, [CallerMemberName] string eventName = "")
+    /// <param name="eventTags">The event tags to append. They must have a valid <c>MICROSOFT_EVENTTAG_*</c> value.</param>
+    /// <param name="eventName">The utf-8 name of this specific event instance.</param>
+    public void AppendEventTagAndName(EventTags eventTags, ReadOnlySpan<byte> eventName)
     {
         static uint ThrowArgumentOutOfRangeExceptionForEventTags(uint eventTag)
         {
@@ -103,6 +102,7 @@ public ref struct TraceEventBuilder
         }
 
         // Determine the number of bytes to use to write the input event tag
+        uint eventTag = (uint)eventTags;
         uint eventTagByteSize;
 
         if ((eventTag & 0b00001111_11100000_00000000_00000000) == eventTag)
@@ -173,7 +173,7 @@ public ref struct TraceEventBuilder
     /// <param name="value">The input wstring instance to create the pair for.</param>
     /// <param name="length">The length of the <paramref name="value"/> buffer.</param>
     /// <param name="name">The name of the field.</param>
-    public unsafe void AppendWStringKeyValuePair(ushort* value, uint length, [CallerArgumentExpression(nameof(value))] string name = "")
+    public unsafe void AppendWStringKeyValuePair(ushort* value, uint length, ReadOnlySpan<byte> name)
     {
         // Append the key-value pair name and then the metadata
         AppendMetadataTextAsUtf8(name);
@@ -186,7 +186,7 @@ public ref struct TraceEventBuilder
     /// </summary>
     /// <param name="value">The input int32 value to create the pair for.</param>
     /// <param name="name">The name of the field.</param>
-    public unsafe void AppendInt32KeyValuePair(int* value, [CallerArgumentExpression(nameof(value))] string name = "")
+    public unsafe void AppendInt32KeyValuePair(int* value, ReadOnlySpan<byte> name)
     {
         // Append the name to the metadata
         AppendMetadataTextAsUtf8(name);
@@ -199,7 +199,7 @@ public ref struct TraceEventBuilder
     /// </summary>
     /// <param name="value">The input uint32 value to create the pair for.</param>
     /// <param name="name">The name of the field.</param>
-    public unsafe void AppendUInt32KeyValuePair(uint* value, [CallerArgumentExpression(nameof(value))] string name = "")
+    public unsafe void AppendUInt32KeyValuePair(uint* value, ReadOnlySpan<byte> name)
     {
         // Append the name to the metadata
         AppendMetadataTextAsUtf8(name);
@@ -212,7 +212,7 @@ public ref struct TraceEventBuilder
     /// </summary>
     /// <param name="value">The input uint64 value to create the pair for.</param>
     /// <param name="name">The name of the field.</param>
-    public unsafe void AppendUInt64KeyValuePair(ulong* value, [CallerArgumentExpression(nameof(value))] string name = "")
+    public unsafe void AppendUInt64KeyValuePair(ulong* value, ReadOnlySpan<byte> name)
     {
         // Append the name to the metadata
         AppendMetadataTextAsUtf8(name);
@@ -221,11 +221,63 @@ public ref struct TraceEventBuilder
     }
 
     /// <summary>
+    /// Appends a uint16 key-value pair for a 16 bit unsigned integer to the current buffers.
+    /// </summary>
+    /// <param name="value">The input uint16 value to create the pair for.</param>
+    /// <param name="name">The name of the field.</param>
+    public unsafe void AppendUInt16KeyValuePair(ushort* value, ReadOnlySpan<byte> name)
+    {
+        // Append the name to the metadata
+        AppendMetadataTextAsUtf8(name);
+        AppendMetadataByte((byte)EVENT_FIELD_TYPE.INTYPE_UINT16);
+        AppendDescriptor(value, sizeof(ushort));
+    }
+
+    /// <summary>
+    /// Appends a uint8 key-value pair for an 8 bit unsigned integer to the current buffers.
+    /// </summary>
+    /// <param name="value">The input uint8 value to create the pair for.</param>
+    /// <param name="name">The name of the field.</param>
+    public unsafe void AppendUInt8KeyValuePair(byte* value, ReadOnlySpan<byte> name)
+    {
+        // Append the name to the metadata
+        AppendMetadataTextAsUtf8(name);
+        AppendMetadataByte((byte)EVENT_FIELD_TYPE.INTYPE_UINT8);
+        AppendDescriptor(value, sizeof(byte));
+    }
+
+    /// <summary>
+    /// Appends a guid key-value pair for a <see cref="Guid"/> value to the current buffers.
+    /// </summary>
+    /// <param name="value">The input <see cref="Guid"/> value to create the pair for.</param>
+    /// <param name="name">The name of the field.</param>
+    public unsafe void AppendGuidKeyValuePair(Guid* value, ReadOnlySpan<byte> name)
+    {
+        // Append the name to the metadata
+        AppendMetadataTextAsUtf8(name);
+        AppendMetadataByte((byte)EVENT_FIELD_TYPE.INTYPE_GUID);
+        AppendDescriptor(value, (uint)sizeof(Guid));
+    }
+
+    /// <summary>
+    /// Appends a double key-value pair for a 64 bit floating point value to the current buffers.
+    /// </summary>
+    /// <param name="value">The input double value to create the pair for.</param>
+    /// <param name="name">The name of the field.</param>
+    public unsafe void AppendDoubleKeyValuePair(double* value, ReadOnlySpan<byte> name)
+    {
+        // Append the name to the metadata
+        AppendMetadataTextAsUtf8(name);
+        AppendMetadataByte((byte)EVENT_FIELD_TYPE.INTYPE_DOUBLE);
+        AppendDescriptor(value, sizeof(double));
+    }
+
+    /// <summary>
     /// Appends a bool key-value pair for a <see langword="bool"/> value to the current buffers.
     /// </summary>
     /// <param name="value">The input <see cref="bool"/> value to create the pair for.</param>
     /// <param name="name">The name of the field.</param>
-    public unsafe void AppendBoolKeyValuePair(bool* value, [CallerArgumentExpression(nameof(value))] string name = "")
+    public unsafe void AppendBoolKeyValuePair(bool* value, ReadOnlySpan<byte> name)
     {
         // Append the name and two bytes of metadata: a chained 8 bit input type, followed by the boolean output format
         AppendMetadataTextAsUtf8(name);
@@ -237,9 +289,9 @@ public ref struct TraceEventBuilder
     /// <summary>
     /// Appends a metadata block for a group of parameters, later followed by a number of parameters equal to <paramref name="count"/>.
     /// </summary>
-    /// <param name="name">The name of the group of parameters.</param>
+    /// <param name="name">The utf-8 name of the group of parameters.</param>
     /// <param name="count">The number of parameters in the package.</param>
-    public void AppendParametersGroup(string name, byte count)
+    public void AppendParametersGroup(ReadOnlySpan<byte> name, byte count)
     {
         // Add the name and the metadata
         AppendMetadataTextAsUtf8(name);
@@ -256,7 +308,7 @@ public ref struct TraceEventBuilder
     /// Defines the name for a packed struct, which is an array of structs laid out one after another without any padding at the end.<br/>
     /// This API is necessary as it makes this specification possible to work in ETW, which in turn it's what enables using this in WPA.
     /// </remarks>
-    public void AppendPackedStructArray(string name, byte count)
+    public void AppendPackedStructArray(ReadOnlySpan<byte> name, byte count)
     {
         // Add the name and the metadata
         AppendMetadataTextAsUtf8(name);
@@ -268,7 +320,7 @@ public ref struct TraceEventBuilder
     /// Appends field metadata for a<see cref="string"/> value, to be later written with <see cref="PackedStructArrayBuilder"/>.
     /// </summary>
     /// <param name="name">The name of the field to write.</param>
-    public void AppendWStringPackedStructFieldInfo(string name)
+    public void AppendWStringPackedStructFieldInfo(ReadOnlySpan<byte> name)
     {
         // Add the name and the metadata (a length-prefixed utf-16 string)
         AppendMetadataTextAsUtf8(name);
@@ -279,7 +331,7 @@ public ref struct TraceEventBuilder
     /// Appends field metadata for a <see cref="int"/> value, to be later written with <see cref="PackedStructArrayBuilder"/>.
     /// </summary>
     /// <param name="name">The name of the field to write.</param>
-    public void AppendInt32PackedStructFieldInfo(string name)
+    public void AppendInt32PackedStructFieldInfo(ReadOnlySpan<byte> name)
     {
         // Add the name and the metadata
         AppendMetadataTextAsUtf8(name);
@@ -290,7 +342,7 @@ public ref struct TraceEventBuilder
     /// Appends field metadata for a <see cref="uint"/> value, to be later written with <see cref="PackedStructArrayBuilder"/>.
     /// </summary>
     /// <param name="name">The name of the field to write.</param>
-    public void AppendUInt32PackedStructFieldInfo(string name)
+    public void AppendUInt32PackedStructFieldInfo(ReadOnlySpan<byte> name)
     {
         // Add the name and the metadata
         AppendMetadataTextAsUtf8(name);
@@ -298,10 +350,22 @@ public ref struct TraceEventBuilder
     }
 
     /// <summary>
+    /// Appends field metadata for a <see cref="bool"/> value, to be later written with <see cref="PackedStructArrayBuilder"/>.
+    /// </summary>
+    /// <param name="name">The name of the field to write.</param>
+    public void AppendBoolPackedStructFieldInfo(ReadOnlySpan<byte> name)
+    {
+        // Add the name and the metadata: a chained 8 bit input type, followed by the boolean output format
+        AppendMetadataTextAsUtf8(name);
+        AppendMetadataByte(0x84);
+        AppendMetadataByte(0x03);
+    }
+
+    /// <summary>
     /// Appends field metadata for a <see cref="ulong"/> value, to be later written with <see cref="PackedStructArrayBuilder"/>.
     /// </summary>
     /// <param name="name">The name of the field to write.</param>
-    public void AppendUInt64PackedStructFieldInfo(string name)
+    public void AppendUInt64PackedStructFieldInfo(ReadOnlySpan<byte> name)
     {
         // Add the name and the metadata
         AppendMetadataTextAsUtf8(name);
@@ -314,6 +378,40 @@ public ref struct TraceEventBuilder
     /// <param name="data">The data to encode.</param>
     /// <param name="size">The size of <paramref name="data"/>.</param>
     public unsafe void AppendPackedStructBuffer(void* data, uint size) => AppendDescriptor(data, size);
+
+    /// <summary>
+    /// Gets a reference to the current builder, to pass it on to helpers appending to the same event.
+    /// </summary>
+    /// <returns>A reference to the current builder.</returns>
+    [UnscopedRef]
+    public ref TraceEventBuilder GetPinnableReference() => ref this;
+
+    /// <summary>
+    /// Writes the event to ETW: the provider traits, the event metadata and then every field appended so far.
+    /// This API mirrors <see href="https://learn.microsoft.com/windows/win32/api/evntprov/nf-evntprov-eventwritetransfer">EventWriteTransfer</see>.
+    /// </summary>
+    /// <param name="provider">The provider to write the event with.</param>
+    /// <param name="activityId">The activity id of the event, if any.</param>
+    /// <param name="relatedActivityId">The id of the related (parent) activity, if any.</param>
+    public unsafe void EventWriteTransfer(TraceEventEtwProvider provider, Guid? activityId = null, Guid? relatedActivityId = null)
+    {
+        EVENT_DESCRIPTOR eventDescriptor = _eventDescriptor;
+        Guid activity = activityId.GetValueOrDefault();
+        Guid relatedActivity = relatedActivityId.GetValueOrDefault();
+
+        fixed (byte* traitsData = provider.Traits)
+        fixed (byte* metadata = DangerousGetEventMetadataInfo())
+        fixed (EVENT_DATA_DESCRIPTOR* descriptors = DangerousGetEventDataDescriptors(traitsData, metadata))
+        {
+            _ = Evntprov.EventWriteTransfer(
+                (ulong)provider.EventProvider.RegistrationHandle,
+                &eventDescriptor,
+                activityId.HasValue ? &activity : null,
+                relatedActivityId.HasValue ? &relatedActivity : null,
+                (uint)(_descriptorsOffset / sizeof(EVENT_DATA_DESCRIPTOR)),
+                descriptors);
+        }
+    }
 
     /// <summary>
     /// Creates an event descriptor with the specified information.
@@ -378,31 +476,25 @@ public ref struct TraceEventBuilder
     }
 
     /// <summary>
-    /// Appends a string using UTF8 encoding to the current metadata buffer.
+    /// Appends a utf-8 string, null-terminated, to the current metadata buffer.
     /// </summary>
-    /// <param name="text">The input text to write.</param>
+    /// <param name="text">The input utf-8 text to write.</param>
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
-    private void AppendMetadataTextAsUtf8(string text)
+    private void AppendMetadataTextAsUtf8(ReadOnlySpan<byte> text)
     {
-        int bufferSize = Encoding.UTF8.GetMaxByteCount(text.Length) + 1;
+        int bufferSize = text.Length + 1;
 
-        // Grow the buffer if needed, with some extra space.
-        // We can always grow this by a bit without issues.
+        // Grow the buffer if needed
         if (_metadataOffset + bufferSize > _metadataSpan.Length)
         {
             GrowMetadataBuffer(bufferSize);
         }
 
-        int written = Encoding.UTF8.GetBytes(text, 0, text.Length, _metadataBuffer, _metadataOffset);
+        text.CopyTo(_metadataSpan.Slice(_metadataOffset));
 
-        // Manually null-terminate the buffer, and also don't advance
-        // by the max possible size, but just by how many bytes were
-        // actually written. That value doesn't mean much except for
-        // multi-byte encodings, where the writing offset would be
-        // increased more than it should. This just ensures optimal
-        // buffer usage and also reducing the number of resizes.
-        _metadataSpan[_metadataOffset + written] = 0;
-        _metadataOffset += written + 1;
+        // Manually null-terminate the buffer
+        _metadataSpan[_metadataOffset + text.Length] = 0;
+        _metadataOffset += bufferSize;
     }
 
     /// <summary>

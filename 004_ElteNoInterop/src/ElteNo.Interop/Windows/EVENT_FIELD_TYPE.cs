@@ -14,6 +14,16 @@ internal enum EVENT_FIELD_TYPE : byte
     INTYPE_UNICODESTRING = 1,
 
     /// <summary>
+    /// An 8 bit unsigned integer.
+    /// </summary>
+    INTYPE_UINT8 = 4,
+
+    /// <summary>
+    /// A 16 bit unsigned integer.
+    /// </summary>
+    INTYPE_UINT16 = 6,
+
+    /// <summary>
     /// A 32 bit signed integer.
     /// </summary>
     INTYPE_INT32 = 7,
@@ -27,4 +37,14 @@ internal enum EVENT_FIELD_TYPE : byte
     /// A 64 bit unsigned integer.
     /// </summary>
     INTYPE_UINT64 = 10,
+
+    /// <summary>
+    /// A 64 bit floating point number.
+    /// </summary>
+    INTYPE_DOUBLE = 12,
+
+    /// <summary>
+    /// A <see cref="System.Guid"/>.
+    /// </summary>
+    INTYPE_GUID = 15,
 }
