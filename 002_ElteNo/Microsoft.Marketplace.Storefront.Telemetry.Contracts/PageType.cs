@@ -1,0 +1,8 @@
+namespace Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
+
+/// <summary>
+/// The type of a page.
+/// </summary>
+public enum PageType : byte
+{
+}
