@@ -9,7 +9,6 @@ namespace ElteNo.Instrumentation
     public sealed partial class StoreAsimovLogger : IDisposable
     {
         private const long MeasuresKeyword = 0x0000400000000000;
-        private const long CriticalDataKeyword = 0x0000800000000000;
 
         public unsafe void Write(StoreAdsSponsorMetrics args)
         {
