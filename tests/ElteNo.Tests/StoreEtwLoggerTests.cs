@@ -1,5 +1,6 @@
 using System;
 using ElteNo.Instrumentation;
+using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 using Xunit;
 
 namespace ElteNo.Tests;
@@ -39,9 +40,11 @@ public sealed class StoreEtwLoggerTests
         using var session = new EtwSession(listening: false);
         using (var logger = new StoreEtwLogger())
         using (var purchaseLogger = new PurchaseAppEtwLogger())
+        using (var asimovLogger = new StoreAsimovLogger())
         {
             logger.LogWarning("disk low".AsSpan(), 12, "a.cs", "Main");
             purchaseLogger.LogError(1, "failed".AsSpan(), 1, "a.cs", "Run");
+            asimovLogger.Write(new LinkedEvent.InstallStartedV1());
         }
 
         Assert.Empty(session.Lines);
