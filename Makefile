@@ -3,7 +3,7 @@ NATIVE := $(CURDIR)/stubs/native/bin
 STANDIN_DIR ?= $(CURDIR)/.standin
 export LD_LIBRARY_PATH := $(NATIVE)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
 
-.PHONY: native build test
+.PHONY: native build test example
 native: $(patsubst stubs/native/%.c,$(NATIVE)/lib%.so,$(wildcard stubs/native/*.c))
 
 $(NATIVE)/lib%.so: stubs/native/%.c
@@ -15,3 +15,9 @@ build: native
 
 test: native
 	dotnet test ElteNo.slnx
+
+# The instrumentation library's example: its three events end up in $(STANDIN_DIR)/etw.log.
+example: native
+	mkdir -p $(STANDIN_DIR)
+	STANDIN_DIR=$(STANDIN_DIR) dotnet run --project example/ElteNo.Example.csproj
+	tail -n 3 $(STANDIN_DIR)/etw.log
