@@ -1,6 +1,7 @@
 namespace ElteNo.Instrumentation
 {
     using System;
+    using System.Diagnostics.Tracing;
     using System.Security.Cryptography;
     using System.Text;
     using Microsoft.Telemetry;
@@ -20,20 +21,9 @@ namespace ElteNo.Instrumentation
         /// </summary>
         private static readonly byte[] ProviderNamespace = [0x48, 0x2C, 0x2D, 0xB2, 0xC3, 0x90, 0x47, 0xC8, 0x87, 0xF8, 0x1A, 0x15, 0xBF, 0xC1, 0x30, 0xFB];
 
-        // The providers and Dispose are declared here only until ElteNo/lib/Instrumentation/Generated/StoreAsimovLogger.cs,
-        // which declares the same, joins the build: then these five members go.
-        private readonly TraceEventEtwProvider MicrosoftWindowsStore;
-        private readonly TraceEventEtwProvider MicrosoftStore;
-        private readonly TraceEventEtwProvider MicrosoftWindowsAppLifeCycle;
-        private readonly TraceEventEtwProvider MicrosoftWindowsStorePartner;
-
-        void IDisposable.Dispose()
-        {
-            MicrosoftWindowsStore.Dispose();
-            MicrosoftStore.Dispose();
-            MicrosoftWindowsAppLifeCycle.Dispose();
-            MicrosoftWindowsStorePartner.Dispose();
-        }
+        // Store/Client/Metrics reads this keyword. It is declared here only until ElteNo/ElteNo.Instrumentation/StoreAsimovLogger.cs,
+        // which declares the same, joins the build: then it goes.
+        private const EventKeywords CriticalDataKeyword = (EventKeywords)0x0000800000000000L;
 
         /// <summary>
         /// Registers the four providers the events are written on.
