@@ -1,4 +1,7 @@
+using System;
 using ElteNo.Instrumentation;
+using Microsoft.Marketplace.Storefront.Telemetry.Contracts.Events.Metrics;
+using Microsoft.Marketplace.Storefront.Telemetry.Events;
 using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 using Xunit;
 
@@ -49,6 +52,50 @@ public sealed class StoreAsimovLoggerTests
                 "\tmetadata.FilterSelection.selections[1].selectionId=s2\tmetadata.FilterSelection.selections[1].selectionName=" +
                 "\tmetadata.FilterSelection.default=true\tmetadata.FilterSelection.seq=4" +
                 "\tdata.err.type=System.IO.IOException\tdata.err.hr=-2147024893\tdata.err.msg=Path not found\tdata.result=2",
+            ],
+            session.Lines);
+    }
+
+    [Fact]
+    public void WindowsStoreEventsWriteCappedMillisecondsEnumNamesAndStructArrays()
+    {
+        using var session = new EtwSession();
+        using (var logger = new StoreAsimovLogger())
+        {
+            logger.Write(new ReactBuynowPerformanceMetrics
+            {
+                CorrelationVector = "cv.2",
+                ReadyEventTime = TimeSpan.FromMilliseconds(1500.7),
+                WebViewNavigationCompletedTime = TimeSpan.FromDays(30),
+                HttpResponseCode = 404,
+            });
+            logger.Write(new PurchaseCheckout { CorrelationVector = "cv.3", OrderId = "o1", State = ScenarioResult.TimeoutError, Scenario = Scenario.Redeem });
+            logger.Write(new AuthTokenRequestMetrics
+            {
+                CorrelationVector = "cv.4",
+                ResponseErrorCode = 3,
+                Providers =
+                [
+                    new AuthTokenProvider { Id = "msa", Authority = "consumers", IsSystemProvider = true },
+                    new AuthTokenProvider { Id = "aad", ErrorMessage = "denied", ErrorCode = 0x80070005 },
+                ],
+            });
+        }
+
+        Assert.Equal(
+            [
+                "Microsoft.Windows.Store\t0\t0\t17\t5\t0\t0\t0x400000000000\tReactBuynowPerformanceMetrics\tPartA_PrivTags=33554432\t__TlgCV__=cv.2" +
+                "\treadyEventTime=1500\twebViewNavigationCompletedTime=2147483647\thttpResponseCode=404",
+                "Microsoft.Windows.Store\t0\t0\t17\t5\t0\t0\t0x800000000000\tPurchaseCheckout\tPartA_PrivTags=33554432\t__TlgCV__=cv.3\tcorrelationVectorRoot=" +
+                "\tPartAExt_app.expId=\tPartAExt_app.userId=\tPartB_PurchaseUpdate.productId=\tPartB_PurchaseUpdate.skuId=\tPartB_PurchaseUpdate.availabilityId=" +
+                "\tPartB_PurchaseUpdate.xbox360MediaId=\tPartB_PurchaseUpdate.ver=\tPartB_PurchaseUpdate.parentProductId=\torderId=o1\tstate=TimeoutError" +
+                "\terrorCode=\tmuid=\tflightName=\tassignmentContext=\tmsaLessEligible=false\tscenario=Redeem\tcallerApplicationId=",
+                "Microsoft.Windows.Store\t0\t0\t17\t5\t0\t0\t0x400000000000\tAuthTokenRequestMetrics\tPartA_PrivTags=33554432\t__TlgCV__=cv.4" +
+                "\tresponseStatus=\tpromptType=\thasWebAccount=false\twebPromptType=\tcorrelationId=\tresponseErrorMessage=\tresponseErrorCode=3" +
+                "\tproviders[0].id=msa\tproviders[0].authority=consumers\tproviders[0].displayPurpose=\tproviders[0].isSystemProvider=true" +
+                "\tproviders[0].errorMessage=\tproviders[0].errorCode=0" +
+                "\tproviders[1].id=aad\tproviders[1].authority=\tproviders[1].displayPurpose=\tproviders[1].isSystemProvider=false" +
+                "\tproviders[1].errorMessage=denied\tproviders[1].errorCode=2147942405",
             ],
             session.Lines);
     }
