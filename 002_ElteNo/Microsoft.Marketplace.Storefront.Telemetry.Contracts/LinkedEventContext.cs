@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Marketplace.Storefront.Telemetry.Events;
 
 namespace Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 
@@ -179,7 +178,7 @@ public static class LinkedEventContext
 
         public int SlotNumber { get; set; }
 
-        public byte ViewMode { get; set; }
+        public SpotlightItemViewMode ViewMode { get; set; }
     }
 
     /// <summary>
