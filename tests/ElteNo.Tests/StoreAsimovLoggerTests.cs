@@ -1,4 +1,5 @@
 using ElteNo.Instrumentation;
+using Microsoft.Marketplace.Storefront.Telemetry.Events;
 using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 using Xunit;
 
@@ -49,6 +50,27 @@ public sealed class StoreAsimovLoggerTests
                 "\tmetadata.FilterSelection.selections[1].selectionId=s2\tmetadata.FilterSelection.selections[1].selectionName=" +
                 "\tmetadata.FilterSelection.default=true\tmetadata.FilterSelection.seq=4" +
                 "\tdata.err.type=System.IO.IOException\tdata.err.hr=-2147024893\tdata.err.msg=Path not found\tdata.result=2",
+            ],
+            session.Lines);
+    }
+
+    [Fact]
+    public void MicrosoftWindowsStoreEventsAndDoubleFieldsAreDecoded()
+    {
+        using var session = new EtwSession();
+        using (var logger = new StoreAsimovLogger())
+        {
+            logger.Write(new StoreSuspending { CorrelationVector = "cv.2", MemoryUsageInBytes = 5000000000, MemoryUsageLimitInBytes = 8589934592 });
+            logger.Write(new LinkedEvent.PurchaseStartedV3 { SequenceNumber = 7, Data = { SkuId = "0010", AvailabilityId = "av", Price = 4.99 } });
+        }
+
+        Assert.Equal(
+            [
+                "Microsoft.Windows.Store\t0\t0\t17\t5\t0\t0\t0x800000000000\tStoreSuspending\tPartA_PrivTags=33554432\t__TlgCV__=cv.2" +
+                "\tmemoryUsageInBytes=5000000000\tmemoryUsageLimitInBytes=8589934592",
+                "Microsoft.Store\t0\t0\t17\t5\t0\t0\t0x800000000000\tLinkedEvent\tPartA_PrivTags=33554432\tver=3\ttype=16" +
+                "\tPartAExt_app.expId=\tPartAExt_app.userId=\t__TlgCV__=\tseq=7\tpSeq=0" +
+                "\tdata.type=0\tdata.skuId=0010\tdata.availabilityId=av\tdata.price=4.99",
             ],
             session.Lines);
     }
