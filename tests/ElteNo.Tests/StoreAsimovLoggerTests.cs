@@ -99,4 +99,22 @@ public sealed class StoreAsimovLoggerTests
             ],
             session.Lines);
     }
+
+    [Fact]
+    public void LinkedEventDoubleFieldsAreDecoded()
+    {
+        using var session = new EtwSession();
+        using (var logger = new StoreAsimovLogger())
+        {
+            logger.Write(new LinkedEvent.PurchaseStartedV3 { SequenceNumber = 7, Data = { SkuId = "0010", AvailabilityId = "av", Price = 4.99 } });
+        }
+
+        Assert.Equal(
+            [
+                "Microsoft.Store\t0\t0\t17\t5\t0\t0\t0x800000000000\tLinkedEvent\tPartA_PrivTags=33554432\tver=3\ttype=16" +
+                "\tPartAExt_app.expId=\tPartAExt_app.userId=\t__TlgCV__=\tseq=7\tpSeq=0" +
+                "\tdata.type=0\tdata.skuId=0010\tdata.availabilityId=av\tdata.price=4.99",
+            ],
+            session.Lines);
+    }
 }

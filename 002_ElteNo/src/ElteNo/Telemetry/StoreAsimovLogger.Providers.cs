@@ -1,7 +1,6 @@
 namespace ElteNo.Instrumentation
 {
     using System;
-    using System.Diagnostics.Tracing;
     using System.Security.Cryptography;
     using System.Text;
     using Microsoft.Telemetry;
@@ -20,10 +19,6 @@ namespace ElteNo.Instrumentation
         /// The namespace that EventSource and TraceLogging hash provider names in (482C2DB2-C390-47C8-87F8-1A15BFC130FB), as big-endian bytes.
         /// </summary>
         private static readonly byte[] ProviderNamespace = [0x48, 0x2C, 0x2D, 0xB2, 0xC3, 0x90, 0x47, 0xC8, 0x87, 0xF8, 0x1A, 0x15, 0xBF, 0xC1, 0x30, 0xFB];
-
-        // Store/Client/Metrics reads this keyword. It is declared here only until ElteNo/ElteNo.Instrumentation/StoreAsimovLogger.cs,
-        // which declares the same, joins the build: then it goes.
-        private const EventKeywords CriticalDataKeyword = (EventKeywords)0x0000800000000000L;
 
         /// <summary>
         /// Registers the four providers the events are written on.
