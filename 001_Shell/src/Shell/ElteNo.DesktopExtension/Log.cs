@@ -12,29 +12,29 @@ namespace ElteNo.DesktopExtension
         [SuppressMessage("Usage", "CA2254", Justification = "Better AIP tagging for ETW")]
         public static void LogInformation(string message, [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "", [CallerFilePath] string filePath = "")
         {
-            _storeEtwLogger.LogInformation(message: message.AsSpan(), lineNumber, filePath: filePath, memberName: memberName);
+            _storeEtwLogger.LogInformation(message: message.AsSpan(), lineNumber, sourceFilePath: filePath, memberName: memberName);
         }
 
         public static void LogError(string message, int errorCode, [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "", [CallerFilePath] string filePath = "")
         {
-            _storeEtwLogger.LogError(eventId: errorCode, message: message.AsSpan(), lineNumber: lineNumber, filePath: filePath, memberName: memberName);
+            _storeEtwLogger.LogError(errorCode: errorCode, message: message.AsSpan(), lineNumber: lineNumber, sourceFilePath: filePath, memberName: memberName);
         }
 
         public static void LogException(string message, Exception ex, [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "", [CallerFilePath] string filePath = "")
         {
-            _storeEtwLogger.LogException(message: message.AsSpan(), exceptionEvent: ex.GetType().FullName, lineNumber: lineNumber, filePath: filePath, memberName: memberName);
+            _storeEtwLogger.LogException(message: message.AsSpan(), exceptionType: ex.GetType().FullName, lineNumber: lineNumber, sourceFilePath: filePath, memberName: memberName);
         }
 
         [SuppressMessage("Usage", "CA2254", Justification = "Better AIP tagging for ETW")]
         public static void LogWarning(string message, [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "", [CallerFilePath] string filePath = "")
         {
-            _storeEtwLogger.LogWarning(message: message.AsSpan(), lineNumber: lineNumber, filePath: filePath, memberName: memberName);
+            _storeEtwLogger.LogWarning(message: message.AsSpan(), lineNumber: lineNumber, sourceFilePath: filePath, memberName: memberName);
         }
 
         [SuppressMessage("Usage", "CA2254", Justification = "Better AIP tagging for ETW")]
         public static void LogVerbose(string message, [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "", [CallerFilePath] string filePath = "")
         {
-            _storeEtwLogger.LogVerbose(message: message.AsSpan(), lineNumber: lineNumber, filePath: filePath, memberName: memberName);
+            _storeEtwLogger.LogVerbose(message: message.AsSpan(), lineNumber: lineNumber, sourceFilePath: filePath, memberName: memberName);
         }
     }
 }

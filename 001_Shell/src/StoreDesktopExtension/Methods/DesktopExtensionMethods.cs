@@ -70,7 +70,7 @@ namespace ElteNo.DesktopExtension.Methods
 
         public async Task MoveWindowTopMostAsync(long hwnd, bool isEnabled)
         {
-            WindowManager.SetWindowTopMostState(new nint(hwnd), isEnabled);
+            WindowManager.SetWindowTopMostState(new IntPtr(hwnd), isEnabled);
         }
 
         public async Task<bool> MinimizeMainWindowAsync()
