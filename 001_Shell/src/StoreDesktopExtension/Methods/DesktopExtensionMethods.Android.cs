@@ -23,6 +23,7 @@ namespace ElteNo.DesktopExtension.Methods
                     FileName = "dism.exe",
                     CreateNoWindow = true,
                     WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized,
+                    UseShellExecute = true, // Required for "runas"
                     Verb = "runas"
                 }
             };
