@@ -117,4 +117,21 @@ public sealed class StoreAsimovLoggerTests
             ],
             session.Lines);
     }
+
+    [Fact]
+    public void AppLifeCycleResizeVisibleCompleteHasItsOwnName()
+    {
+        using var session = new EtwSession();
+        using (var logger = new StoreAsimovLogger())
+        {
+            logger.Write(new ModernAppResizeVisibleComplete { ViewId = 2, Metadata1 = "m1", Metadata3 = 30 });
+        }
+
+        Assert.Equal(
+            [
+                "Microsoft.Windows.AppLifeCycle\t8\t0\t17\t4\t2\t0\t0x200000000000\tModernAppResize_VisibleComplete" +
+                "\tViewId=2\twstrMetadata1=m1\twstrMetadata2=\tdwordMetadata3=30\tdwordMetadata4=0",
+            ],
+            session.Lines);
+    }
 }

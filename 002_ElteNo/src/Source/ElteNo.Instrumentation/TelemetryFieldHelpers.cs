@@ -15,6 +15,7 @@ namespace Microsoft.Telemetry
         public static Span<byte> MicrosoftWindowsStoreName_RestoreDeviceMetrics => "RestoreDeviceMetrics"u8.ToArray();
         public static Span<byte> ModernAppLaunch_VisibleComplete => "ModernAppLaunch_VisibleComplete"u8.ToArray();
         public static Span<byte> ModernAppResize_UIResponsive => "ModernAppResize_UIResponsive"u8.ToArray();
+        public static Span<byte> ModernAppResize_VisibleComplete => "ModernAppResize_VisibleComplete"u8.ToArray();
         public static Span<byte> ModernAppResume_UIResponsive => "ModernAppResume_UIResponsive"u8.ToArray();
         public static Span<byte> ModernAppResume_VisibleComplete => "ModernAppResume_VisibleComplete"u8.ToArray();
         public static Span<byte> PackageFamilyNameName => "PackageFamilyName"u8.ToArray();
