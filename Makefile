@@ -1,6 +1,6 @@
 # Builds the native stand-ins, the solution, and runs the tests or the desktop extension.
 NATIVE := $(CURDIR)/stubs/native/bin
-EXE := $(CURDIR)/001_Shell/src/bin/Debug/net48/ElteNo.DesktopExtension.exe
+EXE := $(CURDIR)/src/ElteNo.DesktopExtension/bin/Debug/net48/ElteNo.DesktopExtension.exe
 STANDIN_DIR ?= $(CURDIR)/.standin
 export LD_LIBRARY_PATH := $(NATIVE)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
 
@@ -26,6 +26,6 @@ example: native
 # The desktop extension under mono with the stand-ins: arguments in ARGS, app-service requests on standard input.
 # The build reports on standard error, so that standard output carries only the program's answers.
 run: native
-	@dotnet build 001_Shell/src/ElteNo.DesktopExtension.csproj -v q --nologo </dev/null >&2
+	@dotnet build src/ElteNo.DesktopExtension/ElteNo.DesktopExtension.csproj -v q --nologo </dev/null >&2
 	@mkdir -p $(STANDIN_DIR)
 	@STANDIN_DIR=$(STANDIN_DIR) PATH=$(CURDIR)/stubs/bin:$$PATH mono $(EXE) $(ARGS)

@@ -66,7 +66,7 @@ internal sealed class DesktopExtension : IDisposable
     public (int ExitCode, string[] Answers) Run(string[] args, params string[] requests)
     {
         ProcessStartInfo start = new("mono") { RedirectStandardInput = true, RedirectStandardOutput = true };
-        start.ArgumentList.Add(Path.Combine(Root, "001_Shell/src/bin/Debug/net48/ElteNo.DesktopExtension.exe"));
+        start.ArgumentList.Add(Path.Combine(Root, "src/ElteNo.DesktopExtension/bin/Debug/net48/ElteNo.DesktopExtension.exe"));
         args.ToList().ForEach(start.ArgumentList.Add);
         start.Environment["STANDIN_DIR"] = Folder;
         start.Environment["HOME"] = Folder;
