@@ -18,7 +18,7 @@ namespace ElteNo.DesktopExtension
         public const string WsaProductId = "9P3395VX91NR";
         public const string AndroidSubSystemPFN = "MicrosoftCorporationII.WindowsSubsystemForAndroid_8wekyb3d8bbwe";
 
-        private readonly SemaphoreSlim _installationCompletedMutex = new SemaphoreSlim(0);
+        private readonly SemaphoreSlim _installationCompletedSignal = new SemaphoreSlim(0);
 
         [SuppressMessage("Usage", "VSTHRD103")]
         public async Task<bool> CompleteInstallationAsync(string amazonUri)
@@ -130,9 +130,9 @@ namespace ElteNo.DesktopExtension
 
             Log.LogInformation($"Restarting app install item for productId: {productId}");
 
-            emulatorInstall.StatusChanged += AppInstallManager_StatusChanged;
+            emulatorInstall.StatusChanged += AppInstallItem_StatusChanged;
 
-            if (!await _installationCompletedMutex.WaitAsync(TimeSpan.FromSeconds(180)))
+            if (!await _installationCompletedSignal.WaitAsync(TimeSpan.FromSeconds(180)))
             {
                 Log.LogWarning($"Time-out waiting for app install item status change for productId: {productId}");
                 await Launcher.LaunchUriAsync(new Uri($"ms-windows-store://pdp/?productid={productId}"));
@@ -143,22 +143,22 @@ namespace ElteNo.DesktopExtension
             return DesktopExtensionMethods.LaunchAmazonStoreAppStatic(amazonUri);
         }
 
-        private void AppInstallManager_StatusChanged(AppInstallItem installer, object args)
+        private void AppInstallItem_StatusChanged(AppInstallItem item, object args)
         {
-            var status = installer.GetCurrentStatus();
+            var status = item.GetCurrentStatus();
 
             switch (status.InstallState)
             {
                 case AppInstallState.Canceled:
                 case AppInstallState.Completed:
-                    installer.StatusChanged -= AppInstallManager_StatusChanged;
-                    _installationCompletedMutex.Release();
+                    item.StatusChanged -= AppInstallItem_StatusChanged;
+                    _installationCompletedSignal.Release();
                     break;
                 case AppInstallState.ReadyToDownload:
                     if (status.IsStaged)
                     {
-                        installer.Restart();
-                        Log.LogInformation($"Restarting app install item for productId: {installer.ProductId}");
+                        item.Restart();
+                        Log.LogInformation($"Restarting app install item for productId: {item.ProductId}");
                         return;
                     }
                     break;

@@ -65,7 +65,7 @@ namespace ElteNo.DesktopExtension.Methods
 
         public async Task ResetStoreAsync()
         {
-            System.Diagnostics.Process.Start(Path.Combine(Environment.SystemDirectory, "wsreset.exe"));
+            Process.Start(Path.Combine(Environment.SystemDirectory, "wsreset.exe"));
         }
 
         public async Task MoveWindowTopMostAsync(long hwnd, bool isEnabled)
@@ -75,7 +75,7 @@ namespace ElteNo.DesktopExtension.Methods
 
         public async Task<bool> MinimizeMainWindowAsync()
         {
-            nint hwnd = ElteNo.DesktopExtension.Utils.WindowHelper.GetHwndOfMainWindow();
+            nint hwnd = WindowHelper.GetHwndOfMainWindow();
             if (hwnd != IntPtr.Zero)
             {
                 WindowManager.MinimizeWindow(hwnd);

@@ -8,7 +8,7 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
     internal sealed partial class RefSafetyRulesAttribute : Attribute
     {
-        public RefSafetyRulesAttribute(int f) => this.Version = f;
+        public RefSafetyRulesAttribute(int version) => Version = version;
     }
 
     /// <summary>
@@ -17,8 +17,8 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.GenericParameter, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
-        public NullableAttribute(byte f) => NullableFlags = new[] { f };
-        public NullableAttribute(byte[] f) => NullableFlags = f;
+        public NullableAttribute(byte flag) => NullableFlags = new[] { flag };
+        public NullableAttribute(byte[] flags) => NullableFlags = flags;
     }
 
     /// <summary>
@@ -27,6 +27,6 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Delegate | AttributeTargets.Interface, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
-        public NullableContextAttribute(byte f) => Flag = f;
+        public NullableContextAttribute(byte flag) => Flag = flag;
     }
 }

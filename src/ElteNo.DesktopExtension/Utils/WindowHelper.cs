@@ -10,9 +10,7 @@ namespace ElteNo.DesktopExtension.Utils
         {
             string displayName = Package.Current.DisplayName;
 
-            nint hWnd = WindowManager.FindWindows(displayName, false, "ApplicationFrameWindow").FirstOrDefault();
-
-            return hWnd;
+            return WindowManager.FindWindows(displayName, false, "ApplicationFrameWindow").FirstOrDefault();
         }
     }
 }
