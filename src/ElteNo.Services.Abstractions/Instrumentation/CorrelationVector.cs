@@ -126,12 +126,9 @@ namespace ElteNo.Services.Abstractions.Instrumentation
 
             // Add the "." then number to end of CV
             destination[writtenSoFar++] = '.';
-            uint counterCopy = counter;
-            counterCopy.TryFormat(destination.Slice(writtenSoFar, destination.Length - writtenSoFar), out int countersWritten);
+            counter.TryFormat(destination.Slice(writtenSoFar, destination.Length - writtenSoFar), out int countersWritten);
 
-            Span<char> targetCV = destination.Slice(0, writtenSoFar + countersWritten);
-
-            string result = targetCV.ToString();
+            string result = destination.Slice(0, writtenSoFar + countersWritten).ToString();
 
             if (temporarilyRented != null)
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
@@ -68,10 +67,9 @@ public static class DebugTraceLogger
             if (exception is AggregateException asyncErrors)
             {
                 int indexToPrint = 0;
-                ReadOnlyCollection<Exception> innerExceptions = asyncErrors.InnerExceptions;
-                foreach (Exception e in innerExceptions)
+                foreach (Exception e in asyncErrors.InnerExceptions)
                 {
-                    if (!ReferenceEquals(asyncErrors.InnerException, e) && outputBuilder != null)
+                    if (!ReferenceEquals(asyncErrors.InnerException, e))
                     {
                         indexToPrint++;
                         string prefix = "AGGREGATE #" + indexToPrint + ":";

@@ -12,7 +12,7 @@ namespace ElteNo.Services.Instrumentation;
 /// </summary>
 public sealed class PurchaseAppEtwLogger : IDisposable
 {
-    private const byte EventVersion = 16;
+    private const byte LogChannel = 16;
     private const EventTask LogTask = (EventTask)3001;
     private const ulong LogKeywords = 0x8000000000000004UL;
 
@@ -26,7 +26,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
     /// </summary>
     public PurchaseAppEtwLogger()
     {
-        _provider = new ManifestEtwProvider((Guid)StoreSdkProvider.Id);
+        _provider = new ManifestEtwProvider(StoreSdkProvider.Id);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
         fixed (ushort* messagePtr = &message.GetNotNullWStringPinnableReferenceAndLength(out uint messageLength))
         fixed (byte* sourceFilePathPtr = &sourceFilePath.GetNotNullAnsiStringPinnableReferenceAndLength(out uint sourceFilePathLength, out sourceFilePathBuffer))
         fixed (byte* memberNamePtr = &memberName.GetNotNullAnsiStringPinnableReferenceAndLength(out uint memberNameLength, out memberNameBuffer))
-        _provider.WriteEvent(3004, EventVersion, EventLevel.Error, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, errorCode, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
+        _provider.WriteEvent(3004, LogChannel, EventLevel.Error, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, errorCode, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
 
         ArrayPool<byte>.Shared.Return(sourceFilePathBuffer);
         ArrayPool<byte>.Shared.Return(memberNameBuffer);
@@ -63,7 +63,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
         fixed (ushort* messagePtr = &message.GetNotNullWStringPinnableReferenceAndLength(out uint messageLength))
         fixed (byte* sourceFilePathPtr = &sourceFilePath.GetNotNullAnsiStringPinnableReferenceAndLength(out uint sourceFilePathLength, out sourceFilePathBuffer))
         fixed (byte* memberNamePtr = &memberName.GetNotNullAnsiStringPinnableReferenceAndLength(out uint memberNameLength, out memberNameBuffer))
-        _provider.WriteEvent(3003, EventVersion, EventLevel.Warning, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
+        _provider.WriteEvent(3003, LogChannel, EventLevel.Warning, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
 
         ArrayPool<byte>.Shared.Return(sourceFilePathBuffer);
         ArrayPool<byte>.Shared.Return(memberNameBuffer);
@@ -79,7 +79,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
         fixed (ushort* messagePtr = &message.GetNotNullWStringPinnableReferenceAndLength(out uint messageLength))
         fixed (byte* sourceFilePathPtr = &sourceFilePath.GetNotNullAnsiStringPinnableReferenceAndLength(out uint sourceFilePathLength, out sourceFilePathBuffer))
         fixed (byte* memberNamePtr = &memberName.GetNotNullAnsiStringPinnableReferenceAndLength(out uint memberNameLength, out memberNameBuffer))
-        _provider.WriteEvent(3002, EventVersion, EventLevel.Informational, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
+        _provider.WriteEvent(3002, LogChannel, EventLevel.Informational, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
 
         ArrayPool<byte>.Shared.Return(sourceFilePathBuffer);
         ArrayPool<byte>.Shared.Return(memberNameBuffer);
@@ -95,7 +95,7 @@ public sealed class PurchaseAppEtwLogger : IDisposable
         fixed (ushort* messagePtr = &message.GetNotNullWStringPinnableReferenceAndLength(out uint messageLength))
         fixed (byte* sourceFilePathPtr = &sourceFilePath.GetNotNullAnsiStringPinnableReferenceAndLength(out uint sourceFilePathLength, out sourceFilePathBuffer))
         fixed (byte* memberNamePtr = &memberName.GetNotNullAnsiStringPinnableReferenceAndLength(out uint memberNameLength, out memberNameBuffer))
-        _provider.WriteEvent(3001, EventVersion, EventLevel.Verbose, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
+        _provider.WriteEvent(3001, LogChannel, EventLevel.Verbose, EventOpcode.Info, LogTask, LogKeywords, messageLength, messagePtr, memberNameLength, memberNamePtr, 0, sourceFilePathLength, sourceFilePathPtr, (uint)lineNumber, null, null);
 
         ArrayPool<byte>.Shared.Return(sourceFilePathBuffer);
         ArrayPool<byte>.Shared.Return(memberNameBuffer);

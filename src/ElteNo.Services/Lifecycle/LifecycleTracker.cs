@@ -3,8 +3,6 @@ using ElteNo.Services.Abstractions.Lifecycle;
 
 namespace ElteNo.Services.Lifecycle;
 
-using EventArgs = System.EventArgs;
-
 public sealed class LifecycleTracker : ILifecycleTracker
 {
     public event EventHandler Suspending;

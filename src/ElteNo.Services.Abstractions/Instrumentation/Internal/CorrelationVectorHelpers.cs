@@ -49,9 +49,7 @@ namespace ElteNo.Services.Abstractions.Instrumentation
                 return false;
             }
 
-            Match match = CorrelationVectorParentRegex.Match(parent, root.Length);
-
-            return match.Success;
+            return CorrelationVectorParentRegex.Match(parent, root.Length).Success;
         }
 
 
