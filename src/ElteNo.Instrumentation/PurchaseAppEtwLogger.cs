@@ -11,13 +11,6 @@ namespace ElteNo.Instrumentation
 {
     public sealed class PurchaseAppEtwLogger : IDisposable
     {
-        private const ushort VerboseEventId = 3001;
-        private const ushort InformationEventId = 3002;
-        private const ushort WarningEventId = 3003;
-        private const ushort ErrorEventId = 3004;
-        private const EventTask LegacyExceptionEventTask = (EventTask)3001;
-        private const ulong LogKeywords = 0x8000000000000004UL;
-
         private readonly ManifestEtwProvider _provider;
 
         public PurchaseAppEtwLogger()
@@ -37,7 +30,7 @@ namespace ElteNo.Instrumentation
             fixed (byte* sourceFileName = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(sourceFilePath, out uint fileNameLength, out file))
             fixed (byte* memberNamePtr = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(memberName, out uint memberNameLength, out member))
             {
-                _provider.WriteEvent(ErrorEventId, 0x10, Error, Info, LegacyExceptionEventTask, LogKeywords,
+                _provider.WriteEvent(StoreSdkEvents.PurchaseAppError, StoreSdkChannels.StoreOperational, Error, Info, StoreSdkTask.StorePurchaseAppMessage, StoreSdkKeywords.StorePurchaseApp,
                     messageLength, messagePtr,
                     memberNameLength, memberNamePtr,
                     errorCode, fileNameLength, sourceFileName, unchecked((uint)lineNumber));
@@ -54,7 +47,7 @@ namespace ElteNo.Instrumentation
             fixed (byte* sourceFileName = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(sourceFilePath, out uint fileNameLength, out file))
             fixed (byte* memberNamePtr = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(memberName, out uint memberNameLength, out member))
             {
-                _provider.WriteEvent(WarningEventId, 0x10, Warning, Info, LegacyExceptionEventTask, LogKeywords,
+                _provider.WriteEvent(StoreSdkEvents.PurchaseAppWarning, StoreSdkChannels.StoreOperational, Warning, Info, StoreSdkTask.StorePurchaseAppMessage, StoreSdkKeywords.StorePurchaseApp,
                     messageLength, messagePtr,
                     memberNameLength, memberNamePtr,
                     0, fileNameLength, sourceFileName, unchecked((uint)lineNumber));
@@ -71,7 +64,7 @@ namespace ElteNo.Instrumentation
             fixed (byte* sourceFileName = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(sourceFilePath, out uint fileNameLength, out file))
             fixed (byte* memberNamePtr = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(memberName, out uint memberNameLength, out member))
             {
-                _provider.WriteEvent(InformationEventId, 0x10, Informational, Info, LegacyExceptionEventTask, LogKeywords,
+                _provider.WriteEvent(StoreSdkEvents.PurchaseAppInfo, StoreSdkChannels.StoreOperational, Informational, Info, StoreSdkTask.StorePurchaseAppMessage, StoreSdkKeywords.StorePurchaseApp,
                     messageLength, messagePtr,
                     memberNameLength, memberNamePtr,
                     0, fileNameLength, sourceFileName, unchecked((uint)lineNumber));
@@ -88,7 +81,7 @@ namespace ElteNo.Instrumentation
             fixed (byte* sourceFileName = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(sourceFilePath, out uint fileNameLength, out file))
             fixed (byte* memberNamePtr = &StringMarshal.GetNotNullAnsiStringPinnableReferenceAndLength(memberName, out uint memberNameLength, out member))
             {
-                _provider.WriteEvent(VerboseEventId, 0x10, Verbose, Info, LegacyExceptionEventTask, LogKeywords,
+                _provider.WriteEvent(StoreSdkEvents.PurchaseAppVerbose, StoreSdkChannels.StoreOperational, Verbose, Info, StoreSdkTask.StorePurchaseAppMessage, StoreSdkKeywords.StorePurchaseApp,
                     messageLength, messagePtr,
                     memberNameLength, memberNamePtr,
                     0, fileNameLength, sourceFileName, unchecked((uint)lineNumber));
