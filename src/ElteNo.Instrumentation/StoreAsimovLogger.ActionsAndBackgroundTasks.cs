@@ -10,6 +10,7 @@ using global::System.Diagnostics.Tracing;
 using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
 using global::Microsoft.Telemetry;
+using global::ElteNo.Interop.Microsoft;
 
 namespace ElteNo.Instrumentation;
 
@@ -28,18 +29,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftWindowsStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         ref readonly var __TlgUTF16Arg0 =
             ref global::Microsoft.Telemetry.InteropServices.StringMarshal
@@ -72,18 +73,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftWindowsStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         var __TlgSystem_UInt64Arg0 = args.MemoryUsageInBytes;
 
@@ -126,18 +127,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         global::System.Int32 __TlgSystem_Int32Arg0 = 1;
 
@@ -245,18 +246,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         global::System.Int32 __TlgSystem_Int32Arg0 = 1;
 
@@ -339,18 +340,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         global::System.Int32 __TlgSystem_Int32Arg0 = 1;
 
@@ -425,18 +426,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         global::System.Int32 __TlgSystem_Int32Arg0 = 1;
 
@@ -536,18 +537,18 @@ public sealed partial class StoreAsimovLogger
     {
         using var traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
             eventId: 0,
-            channel: (global::System.Diagnostics.Tracing.EventChannel)17,
+            channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
             level: global::System.Diagnostics.Tracing.EventLevel.Verbose,
             opcode: global::System.Diagnostics.Tracing.EventOpcode.Info,
             task: global::System.Diagnostics.Tracing.EventTask.None,
-            keywords: (global::System.Diagnostics.Tracing.EventKeywords)0x800000000000);
+            keywords: (global::System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 
         if (!traceEventBuilder.IsEnabledFor(MicrosoftStore))
         {
             return;
         }
 
-        global::System.UInt64 __TlgPartAPrivTagsField1 = 0x02000000;
+        global::System.UInt64 __TlgPartAPrivTagsField1 = PDT.ProductAndServiceUsage;
 
         global::System.Int32 __TlgSystem_Int32Arg0 = 1;
 

@@ -12,11 +12,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)0),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Verbose),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Info),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)70368744177664L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES));
 
             try
             {
@@ -25,7 +25,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags = unchecked(33554432ul);
+                ulong PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int condition = args.Condition;
                 bool result = args.Result;
                 int errorCode = args.ErrorCode;
@@ -52,11 +52,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)0),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Verbose),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Info),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)70368744177664L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES));
 
             try
             {
@@ -65,7 +65,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags = unchecked(33554432ul);
+                ulong PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 bool hasWebAccount = args.HasWebAccount;
                 uint responseErrorCode = args.ResponseErrorCode;
                 global::Microsoft.Telemetry.PackedStructArrayBuilder providersArrayBuilder = global::Microsoft.Telemetry.PackedStructArrayBuilder.Create();
@@ -135,11 +135,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)0),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Verbose),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Info),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)70368744177664L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES));
 
             try
             {
@@ -148,7 +148,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags = unchecked(33554432ul);
+                ulong PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int lineNumber = args.LineNumber;
                 fixed (ushort* correlationVector_1 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out uint correlationVector_3))
                 fixed (ushort* message_1 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Message, out uint message_3))
@@ -181,11 +181,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)4),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {
@@ -229,11 +229,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)7),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {
@@ -273,11 +273,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)8),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {
@@ -317,11 +317,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)5),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {
@@ -367,11 +367,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)6),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {
@@ -417,11 +417,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)0),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Verbose),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Info),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)70368744177664L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES));
 
             try
             {
@@ -430,7 +430,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags = unchecked(33554432ul);
+                ulong PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int numberStoreAppsBackup = args.NumberOfStoreAppsInBackup;
                 int numberTotalAppsBackup = args.NumberOfTotalAppsInBackup;
                 int numberDelayedRestores = args.NumberOfDelayedRestores;
@@ -465,11 +465,11 @@ namespace ElteNo.Instrumentation
         {
             global::Microsoft.Telemetry.TraceEventBuilder traceEventBuilder = global::Microsoft.Telemetry.TraceEventBuilder.Create(
                 eventId: unchecked((ushort)9),
-                channel: unchecked((global::System.Diagnostics.Tracing.EventChannel)17),
+                channel: global::System.Diagnostics.Tracing.EventChannel.Operational,
                 level: unchecked(global::System.Diagnostics.Tracing.EventLevel.Informational),
                 opcode: unchecked(global::System.Diagnostics.Tracing.EventOpcode.Stop),
                 task: global::System.Diagnostics.Tracing.EventTask.None,
-                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)35184372088832L));
+                keywords: unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY));
 
             try
             {

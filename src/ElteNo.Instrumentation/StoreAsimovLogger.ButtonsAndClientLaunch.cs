@@ -6,14 +6,15 @@ namespace ElteNo.Instrumentation
     using System.Diagnostics.CodeAnalysis;
     using System.Diagnostics.Tracing;
     using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
     using Microsoft.Telemetry.InteropServices;
 
     public sealed partial class StoreAsimovLogger : IDisposable
     {
-        private const ulong ProductAndServiceUsagePrivacyTag = 0x2000000UL;
+        private const ulong ProductAndServiceUsagePrivacyTag = PDT.ProductAndServiceUsage;
 
-        private const EventKeywords CriticalDataKeyword = (EventKeywords)0x0000800000000000L;
+        private const EventKeywords CriticalDataKeyword = (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA;
 
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
         [DebuggerNonUserCode]

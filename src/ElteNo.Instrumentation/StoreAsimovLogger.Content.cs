@@ -5,6 +5,7 @@ namespace ElteNo.Instrumentation
 	using global::System.Buffers;
 	using global::System.Text;
 	using global::Microsoft.Telemetry;
+	using global::ElteNo.Interop.Microsoft;
 	using global::Microsoft.Telemetry.InteropServices;
 	using global::System.Diagnostics.Tracing;
 	using global::Microsoft.Marketplace.Storefront.Telemetry;
@@ -17,12 +18,12 @@ namespace ElteNo.Instrumentation
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		public unsafe void Write(LinkedEvent.CollectionShownV2 args)
 		{
-			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 			try
 			{
 				if (!traceEventBuilder.IsEnabledFor(MicrosoftStore)) return;
 				
-                ulong privTags = 33554432;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 int version = 2;
                 LinkedEventType eventType = LinkedEventType.CollectionShown;
                 int sequenceNumber = args.SequenceNumber;
@@ -70,12 +71,12 @@ namespace ElteNo.Instrumentation
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		public unsafe void Write(LinkedEvent.ContentFailedV1 args)
 		{
-			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 			try
 			{
 				if (!traceEventBuilder.IsEnabledFor(MicrosoftStore)) return;
 				
-                ulong privTags = 33554432;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.ContentFailed;
                 int sequenceNumber = args.SequenceNumber;
@@ -121,12 +122,12 @@ namespace ElteNo.Instrumentation
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		public unsafe void Write(LinkedEvent.ContentShownV2 args)
 		{
-			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 			try
 			{
 				if (!traceEventBuilder.IsEnabledFor(MicrosoftStore)) return;
 				
-                ulong privTags = 33554432;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 int version = 2;
                 LinkedEventType eventType = LinkedEventType.ContentShown;
                 int sequenceNumber = args.SequenceNumber;
@@ -174,12 +175,12 @@ namespace ElteNo.Instrumentation
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		public unsafe void Write(LinkedEvent.DebugV1 args)
 		{
-			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)35184372088832L);
+			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.TELEMETRY);
 			try
 			{
 				if (!traceEventBuilder.IsEnabledFor(MicrosoftStore)) return;
 				
-                ulong privTags = 33554432;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.Debug;
                 int sequenceNumber = args.SequenceNumber;
@@ -217,12 +218,12 @@ namespace ElteNo.Instrumentation
 		[global::System.Diagnostics.DebuggerNonUserCode]
 		public unsafe void Write(LinkedEvent.DownloadCompletedV1 args)
 		{
-			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+			TraceEventBuilder traceEventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
 			try
 			{
 				if (!traceEventBuilder.IsEnabledFor(MicrosoftStore)) return;
 				
-                ulong privTags = 33554432;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.DownloadCompleted;
                 int sequenceNumber = args.SequenceNumber;

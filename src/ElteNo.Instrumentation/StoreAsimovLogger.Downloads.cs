@@ -10,6 +10,7 @@ namespace ElteNo.Instrumentation
     using System.Diagnostics.Tracing;
     using System.Runtime.CompilerServices;
     using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
     using Microsoft.Telemetry.InteropServices;
 
@@ -20,7 +21,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.DownloadFailedV2 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -28,7 +29,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 2;
                 LinkedEventType eventType = LinkedEventType.DownloadFailed;
                 int sequenceNumber = args.SequenceNumber;
@@ -77,7 +78,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.DownloadPausedV1 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -85,7 +86,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.DownloadPaused;
                 int sequenceNumber = args.SequenceNumber;
@@ -123,7 +124,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.DownloadResumedV1 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -131,7 +132,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.DownloadResumed;
                 int sequenceNumber = args.SequenceNumber;
@@ -169,7 +170,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.DownloadStartedV1 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -177,7 +178,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.DownloadStarted;
                 int sequenceNumber = args.SequenceNumber;
@@ -215,7 +216,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.FilterSelectedV1 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -223,7 +224,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.FilterSelected;
                 int sequenceNumber = args.SequenceNumber;
@@ -287,7 +288,7 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.InstallCompletedV1 args)
         {
-            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var EventDataBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!EventDataBuilder.IsEnabledFor(MicrosoftStore))
@@ -295,7 +296,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong privacyTags = 33554432UL;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.InstallCompleted;
                 int sequenceNumber = args.SequenceNumber;

@@ -11,11 +11,11 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.InstallFailedV2 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)0x800000000000L));
+            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
                 if (!_.IsEnabledFor(MicrosoftStore)) return;
-                global::System.UInt64 _PartA_PrivTags = 0x2000000;
+                global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.InstallFailed;
                 global::System.Int32 _seq = args.SequenceNumber;
@@ -69,11 +69,11 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.InstallStartedV1 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)0x800000000000L));
+            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
                 if (!_.IsEnabledFor(MicrosoftStore)) return;
-                global::System.UInt64 _PartA_PrivTags = 0x2000000;
+                global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.InstallStarted;
                 global::System.Int32 _seq = args.SequenceNumber;
@@ -118,11 +118,11 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PageShownV2 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)0x800000000000L));
+            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
                 if (!_.IsEnabledFor(MicrosoftStore)) return;
-                global::System.UInt64 _PartA_PrivTags = 0x2000000;
+                global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.Navigation;
                 global::System.Int32 _seq = args.SequenceNumber;
@@ -177,11 +177,11 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PopupCardShownV1 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)0x800000000000L));
+            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
                 if (!_.IsEnabledFor(MicrosoftStore)) return;
-                global::System.UInt64 _PartA_PrivTags = 0x2000000;
+                global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.PopupCardShown;
                 global::System.Int32 _seq = args.SequenceNumber;

@@ -3,16 +3,15 @@ namespace ElteNo.Instrumentation
     using System;
     using System.Diagnostics.Tracing;
     using Microsoft.Marketplace.Storefront.Telemetry.Events;
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
     using Microsoft.Telemetry.InteropServices;
 
     public sealed partial class StoreAsimovLogger : IDisposable
     {
-        private const long MeasuresKeyword = 0x0000400000000000;
-
         public unsafe void Write(StoreAdsSponsorMetrics args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MeasuresKeyword);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!eventBuilder.IsEnabledFor(MicrosoftWindowsStore))
@@ -20,7 +19,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags_ulong = 0x0000000002000000;
+                ulong PartA_PrivTags_ulong = PDT.ProductAndServiceUsage;
 
                 var latency = (int)Math.Min(args.Latency.TotalMilliseconds, int.MaxValue);
                 var timeoutThreshold = (int)Math.Min(args.TimeoutThreshold.TotalMilliseconds, int.MaxValue);
@@ -50,7 +49,7 @@ namespace ElteNo.Instrumentation
 
         public unsafe void Write(WindowCloseRequestMetrics args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MeasuresKeyword);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!eventBuilder.IsEnabledFor(MicrosoftWindowsStore))
@@ -58,7 +57,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags_ulong = 0x0000000002000000;
+                ulong PartA_PrivTags_ulong = PDT.ProductAndServiceUsage;
 
                 uint correlationVectorLength;
                 fixed (ushort* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out correlationVectorLength))
@@ -77,7 +76,7 @@ namespace ElteNo.Instrumentation
 
         public unsafe void Write(OutgoingServiceRequest args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)CriticalDataKeyword);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, CriticalDataKeyword);
             try
             {
                 if (!eventBuilder.IsEnabledFor(MicrosoftWindowsStore))
@@ -85,7 +84,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags_ulong = 0x0000000002000000;
+                ulong PartA_PrivTags_ulong = PDT.ProductAndServiceUsage;
 
                 var requestLatencyMilliseconds = (int)Math.Min(args.RequestInfo.RequestLatency.TotalMilliseconds, int.MaxValue);
                 var requestServiceErrorCode = args.RequestInfo.ServiceErrorCode;
@@ -157,7 +156,7 @@ namespace ElteNo.Instrumentation
 
         public unsafe void Write(PageAction args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)CriticalDataKeyword);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, CriticalDataKeyword);
             try
             {
                 if (!eventBuilder.IsEnabledFor(MicrosoftStore))
@@ -165,7 +164,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong PartA_PrivTags_ulong = 0x0000000002000000;
+                ulong PartA_PrivTags_ulong = PDT.ProductAndServiceUsage;
 
                 var behavior = args.ActionInfo.Behavior;
                 var screenState = args.ActionInfo.ScreenState;

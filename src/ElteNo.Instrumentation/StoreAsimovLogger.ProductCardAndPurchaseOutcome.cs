@@ -1,6 +1,7 @@
 namespace ElteNo.Instrumentation
 {
     using Microsoft.Marketplace.Storefront.Telemetry;
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
     using System;
     using System.CodeDom.Compiler;
@@ -14,13 +15,13 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.ProductCardShownV3 args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, (EventChannel)17, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try {
                 if (eventBuilder.IsEnabledFor(this.MicrosoftStore) == false) {
                     return;
                 }
 
-                ulong eventTags = 0x2000000;
+                ulong eventTags = PDT.ProductAndServiceUsage;
                 Int32 version = 3;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (7));
                 Int32 seq = args.SequenceNumber;
@@ -85,13 +86,13 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.ProtocolActivatedV1 args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, (EventChannel)17, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try {
                 if (eventBuilder.IsEnabledFor(this.MicrosoftStore) == false) {
                     return;
                 }
 
-                ulong eventTags = 0x2000000;
+                ulong eventTags = PDT.ProductAndServiceUsage;
                 Int32 version = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type2 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (27));
                 Int32 seq1 = args.SequenceNumber;
@@ -130,13 +131,13 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PurchaseCompletedV2 args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, (EventChannel)17, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try {
                 if (eventBuilder.IsEnabledFor(this.MicrosoftStore) == false) {
                     return;
                 }
 
-                ulong eventTags = 0x2000000;
+                ulong eventTags = PDT.ProductAndServiceUsage;
                 Int32 version = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type3 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (20));
                 Int32 seq2 = args.SequenceNumber;
@@ -178,13 +179,13 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PurchaseFailedV3 args)
         {
-            var eventBuilder = TraceEventBuilder.Create(0, (EventChannel)17, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)140737488355328L);
+            var eventBuilder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try {
                 if (eventBuilder.IsEnabledFor(this.MicrosoftStore) == false) {
                     return;
                 }
 
-                ulong eventTags = 0x2000000;
+                ulong eventTags = PDT.ProductAndServiceUsage;
                 Int32 version = 3;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type4 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (21));
                 Int32 seq3 = args.SequenceNumber;

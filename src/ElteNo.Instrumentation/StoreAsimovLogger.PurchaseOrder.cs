@@ -8,6 +8,7 @@ namespace ElteNo.Instrumentation
     using System.Diagnostics.Tracing;
     using Microsoft.Marketplace.Storefront.Telemetry.Events;
 
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
     using Microsoft.Telemetry.InteropServices;
     using System.Runtime.CompilerServices;
@@ -17,10 +18,10 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(PurchaseCheckout args)
         {
-            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (!__builder.IsEnabledFor(MicrosoftWindowsStore)) return;
-                ulong privTags = 0x2000000UL;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 bool msaLessEligible = args.IsMsaLessEligible;
                 uint n0, n1, n2, n3, n4, n5, n6, n7, n8, n9, n10, n11, n12, n13, n14, n15, n16, n17;
                 fixed (ushort* p0 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out n0))
@@ -107,10 +108,10 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(PurchaseInfo args)
         {
-            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (!__builder.IsEnabledFor(MicrosoftWindowsStore)) return;
-                ulong privTags = 0x2000000UL;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 uint n0, n1, n2, n3, n4, n5;
                 fixed (ushort* p0 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out n0))
                 {
@@ -145,10 +146,10 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(PurchaseOrderFulfillment args)
         {
-            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (!__builder.IsEnabledFor(MicrosoftStore)) return;
-                ulong privTags = 0x2000000UL;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 bool msaLessEligible = args.IsMsaLessEligible;
                 uint n0, n1, n2, n3, n4, n5, n6, n7, n8, n9, n10, n11, n12, n13, n14, n15, n16, n17, n18;
                 fixed (ushort* p0 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out n0))
@@ -189,7 +190,7 @@ namespace ElteNo.Instrumentation
                                                                                     {
                                                                                         fixed (ushort* p18 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out n18))
                                                                                         {
-                                                                                            __builder.AppendEventTagAndName((EventTags)0x800000, "PurchaseOrderFulfillment"u8);
+                                                                                            __builder.AppendEventTagAndName((EventTags)MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE, "PurchaseOrderFulfillment"u8);
                                                                                             __builder.AppendUInt64KeyValuePair(&privTags, "PartA_PrivTags"u8);
                                                                                             __builder.AppendWStringKeyValuePair(p0, n0, "__TlgCV__"u8);
                                                                                             __builder.AppendWStringKeyValuePair(p1, n1, "correlationVectorRoot"u8);
@@ -239,10 +240,10 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(PurchaseOrderGeneration args)
         {
-            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (!__builder.IsEnabledFor(MicrosoftWindowsStore)) return;
-                ulong privTags = 0x2000000UL;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 bool msaLessEligible = args.IsMsaLessEligible;
                 uint n0, n1, n2, n3, n4, n5, n6, n7, n8, n9, n10, n11, n12, n13, n14, n15, n16, n17;
                 fixed (ushort* p0 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out n0))
@@ -281,7 +282,7 @@ namespace ElteNo.Instrumentation
                                                                                 {
                                                                                     fixed (ushort* p17 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out n17))
                                                                                     {
-                                                                                        __builder.AppendEventTagAndName((EventTags)0xA00000, "PurchaseOrderGeneration"u8);
+                                                                                        __builder.AppendEventTagAndName((EventTags)(MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE | MICROSOFT_EVENTTAG.REALTIME_LATENCY), "PurchaseOrderGeneration"u8);
                                                                                         __builder.AppendUInt64KeyValuePair(&privTags, "PartA_PrivTags"u8);
                                                                                         __builder.AppendWStringKeyValuePair(p0, n0, "__TlgCV__"u8);
                                                                                         __builder.AppendWStringKeyValuePair(p1, n1, "correlationVectorRoot"u8);
@@ -329,10 +330,10 @@ namespace ElteNo.Instrumentation
         [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0"), DebuggerNonUserCode, ExcludeFromCodeCoverage]
         public unsafe void Write(PurchaseProgress args)
         {
-            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+            using (TraceEventBuilder __builder = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (!__builder.IsEnabledFor(MicrosoftWindowsStore)) return;
-                ulong privTags = 0x2000000UL;
+                ulong privTags = PDT.ProductAndServiceUsage;
                 uint n0, n1, n2;
                 fixed (ushort* p0 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out n0))
                 {

@@ -7,6 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Tracing;
 using System.Runtime.CompilerServices;
 using Microsoft.Marketplace.Storefront.Telemetry.Events;
+using ElteNo.Interop.Microsoft;
 using Microsoft.Telemetry;
 using Microsoft.Telemetry.InteropServices;
 
@@ -21,11 +22,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(PurchaseResult args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStore))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         fixed (ushort* Fixed__6 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var Length__6))
         fixed (ushort* Fixed__7 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.FlowId, out var Length__7))
         fixed (ushort* Fixed__8 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Result, out var Length__8))
@@ -54,11 +55,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(ReportApplication args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStorePartner))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         fixed (ushort* Fixed__6 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var Length__6))
         fixed (ushort* Fixed__7 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.PageName, out var Length__7))
         fixed (ushort* Fixed__8 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.PageType, out var Length__8))
@@ -91,11 +92,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(ReportError args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x400000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.MEASURES))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStore))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         var __errorId = args.ErrorId;
         var __errorCode = args.ErrorCode;
         var __lineNumber = args.LineNumber;
@@ -124,11 +125,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(RestoreDeviceTask args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStore))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         var __numberOfAppsToRestore = args.NumberOfAppsToRestore;
         fixed (ushort* Fixed__3 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var Length__3))
         fixed (ushort* Fixed__4 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.OperationName, out var Length__4))
@@ -149,11 +150,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(ScenarioAuthentication args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStore))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         var __msaLessEligible = args.IsMsaLessEligible;
         fixed (ushort* Fixed__22 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var Length__22))
         fixed (ushort* Fixed__23 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out var Length__23))
@@ -175,7 +176,7 @@ namespace ElteNo.Instrumentation
         fixed (ushort* Fixed__39 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(EnumFormatter.FormatByName(args.Scenario), out var Length__39))
         fixed (ushort* Fixed__40 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out var Length__40))
         {
-          eb.AppendEventTagAndName((EventTags)0xA00000, "ScenarioAuthentication"u8);
+          eb.AppendEventTagAndName((EventTags)(MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE | MICROSOFT_EVENTTAG.REALTIME_LATENCY), "ScenarioAuthentication"u8);
           eb.AppendUInt64KeyValuePair(&_Microsoft_Telemetry_PartA_PrivTags, "PartA_PrivTags"u8);
           eb.AppendWStringKeyValuePair(Fixed__22, Length__22, "__TlgCV__"u8);
           eb.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -210,11 +211,11 @@ namespace ElteNo.Instrumentation
     [GeneratedCode("Microsoft.Telemetry.SourceGenerators.MicrosoftTelemetryGenerator", "1.0.632.0")]
     public unsafe void Write(ScenarioBegin args)
     {
-      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)0x800000000000L))
+      using (var eb = TraceEventBuilder.Create(0, EventChannel.Operational, EventLevel.Verbose, EventOpcode.Info, EventTask.None, (EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
       {
         if (!eb.IsEnabledFor(this.MicrosoftWindowsStore))
           return;
-        ulong _Microsoft_Telemetry_PartA_PrivTags = 0x2000000ul;
+        ulong _Microsoft_Telemetry_PartA_PrivTags = PDT.ProductAndServiceUsage;
         var __msaLessEligible = args.IsMsaLessEligible;
         fixed (ushort* Fixed__22 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var Length__22))
         fixed (ushort* Fixed__23 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out var Length__23))
@@ -235,7 +236,7 @@ namespace ElteNo.Instrumentation
         fixed (ushort* Fixed__38 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(EnumFormatter.FormatByName(args.Scenario), out var Length__38))
         fixed (ushort* Fixed__39 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out var Length__39))
         {
-          eb.AppendEventTagAndName((EventTags)0xA00000, "ScenarioBegin"u8);
+          eb.AppendEventTagAndName((EventTags)(MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE | MICROSOFT_EVENTTAG.REALTIME_LATENCY), "ScenarioBegin"u8);
           eb.AppendUInt64KeyValuePair(&_Microsoft_Telemetry_PartA_PrivTags, "PartA_PrivTags"u8);
           eb.AppendWStringKeyValuePair(Fixed__22, Length__22, "__TlgCV__"u8);
           eb.AppendParametersGroup("PartAExt_app"u8, 2);

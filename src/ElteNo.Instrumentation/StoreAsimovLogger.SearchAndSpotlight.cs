@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
+using ElteNo.Interop.Microsoft;
 using Microsoft.Telemetry.InteropServices;
 using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 
@@ -18,13 +19,13 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.PurchaseStartedV3 args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L);
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (false == builder.IsEnabledFor(MicrosoftStore))
                     return;
 
-                ulong privacyTags = 0x2000000; // category for 'Part A'
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 3;
                 LinkedEventType eventType = LinkedEventType.CommerceMonetizationPurchaseStarted;
                 int sequenceNumber = args.SequenceNumber;
@@ -76,13 +77,13 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.SearchQueryChangedV1 args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L);
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (false == builder.IsEnabledFor(MicrosoftStore))
                     return;
 
-                ulong privacyTags = 0x2000000; // category for 'Part A'
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.SearchQueryChanged;
                 int sequenceNumber = args.SequenceNumber;
@@ -128,13 +129,13 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.SearchQuerySubmittedV1 args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L);
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (false == builder.IsEnabledFor(MicrosoftStore))
                     return;
 
-                ulong privacyTags = 0x2000000; // category for 'Part A'
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.SearchQuerySubmitted;
                 int sequenceNumber = args.SequenceNumber;
@@ -178,13 +179,13 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.SearchSuggestionShownV1 args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L);
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (false == builder.IsEnabledFor(MicrosoftStore))
                     return;
 
-                ulong privacyTags = 0x2000000; // category for 'Part A'
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 1;
                 LinkedEventType eventType = LinkedEventType.SearchSuggestionShown;
                 int sequenceNumber = args.SequenceNumber;
@@ -239,13 +240,13 @@ namespace ElteNo.Instrumentation
         [ExcludeFromCodeCoverage]
         public unsafe void Write(LinkedEvent.SpotlightItemShownV2 args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L);
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (false == builder.IsEnabledFor(MicrosoftStore))
                     return;
 
-                ulong privacyTags = 0x2000000; // category for 'Part A'
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 int version = 2;
                 LinkedEventType eventType = LinkedEventType.SpotlightItemShown;
                 int sequenceNumber = args.SequenceNumber;

@@ -1,5 +1,6 @@
 namespace ElteNo.Instrumentation
 {
+    using ElteNo.Interop.Microsoft;
     using Microsoft.Telemetry;
 
     public sealed partial class StoreAsimovLogger : System.IDisposable
@@ -9,11 +10,11 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.SpotlightItemViewModeChangedV1 args)
         {
-            using (var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x0000800000000000L))
+            using (var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)MICROSOFT_KEYWORD.CRITICAL_DATA))
             {
                 if (builder.IsEnabledFor(MicrosoftStore))
                 {
-                    ulong PartA_PrivTags = 33554432ul;
+                    ulong PartA_PrivTags = PDT.ProductAndServiceUsage;
                     int ver = ((int)(1));
                     System.Diagnostics.Tracing.EventTags tags = System.Diagnostics.Tracing.EventTags.None;
                     Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType)(5));

@@ -28,14 +28,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Contracts.Events.Metrics.ReactBuynowPerformanceMetrics args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x400000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftWindowsStore))
                 {
                     return;
                 }
-                ulong privacyTags = 0x2000000ul;
+                ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int readyEventTime = (int)System.Math.Min(args.ReadyEventTime.TotalMilliseconds, int.MaxValue);
                 int webViewNavigationCompletedTime = (int)System.Math.Min(args.WebViewNavigationCompletedTime.TotalMilliseconds, int.MaxValue);
                 int httpResponseCode = args.HttpResponseCode;
@@ -62,14 +62,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.ContentUpdate args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x800000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftStore))
                 {
                     return;
                 }
-                ulong privacyTags = 0x2000000ul;
+                ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int viewportHeight = args.ContentInfo.ViewportHeight;
                 int viewportWidth = args.ContentInfo.ViewportWidth;
                 int verticalScrollOffset = args.ContentInfo.VerticalScrollOffset;
@@ -151,14 +151,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.ReportHandledException args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x400000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftWindowsStore))
                 {
                     return;
                 }
-                ulong privacyTags = 0x2000000ul;
+                ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int exceptionId = (int)args.ExceptionId;
                 int hResult = args.HResult;
                 int lineNumber = args.LineNumber;
@@ -217,14 +217,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.ReportUnhandledException args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x400000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftWindowsStore))
                 {
                     return;
                 }
-                ulong privacyTags = 0x2000000ul;
+                ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int hResult = args.HResult;
                 var innerExceptionsBuilder = Microsoft.Telemetry.PackedStructArrayBuilder.Create();
                 try
@@ -281,14 +281,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.ReportUnobservedTaskException args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x400000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.MEASURES);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftWindowsStore))
                 {
                     return;
                 }
-                ulong privacyTags = 0x2000000ul;
+                ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 int hResult = args.HResult;
                 var innerExceptionsBuilder = Microsoft.Telemetry.PackedStructArrayBuilder.Create();
                 try
@@ -337,7 +337,7 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.ModernAppLaunchUIResponsive args)
         {
-            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(3, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Informational, System.Diagnostics.Tracing.EventOpcode.Stop, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)0x200000000000L);
+            var builder = Microsoft.Telemetry.TraceEventBuilder.Create(3, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Informational, System.Diagnostics.Tracing.EventOpcode.Stop, System.Diagnostics.Tracing.EventTask.None, (System.Diagnostics.Tracing.EventKeywords)ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.TELEMETRY);
             try
             {
                 if (!builder.IsEnabledFor(MicrosoftWindowsAppLifeCycle))
