@@ -557,7 +557,7 @@ public sealed partial class StoreAsimovLogger
         var __TlgSystem_Int32Arg1 = args.SequenceNumber;
         var __TlgSystem_Int32Arg2 = args.ParentSequenceNumber;
 
-        var __TlgMicrosoft_Marketplace_Storefront_Telemetry_LinkedEvents_BackgroundTaskTypeArg0 = args.Data.Type;
+        var __TlgSystem_ByteArg0 = args.Data.Type;
 
         ref readonly var __TlgUTF16Arg1 =
             ref global::Microsoft.Telemetry.InteropServices.StringMarshal
@@ -612,7 +612,7 @@ public sealed partial class StoreAsimovLogger
                 "data"u8,
                 1);
             traceEventBuilder.AppendUInt8KeyValuePair(
-                (global::System.Byte*)&__TlgMicrosoft_Marketplace_Storefront_Telemetry_LinkedEvents_BackgroundTaskTypeArg0,
+                &__TlgSystem_ByteArg0,
                 "type"u8);
 
             traceEventBuilder.EventWriteTransfer(MicrosoftStore);

@@ -53,9 +53,7 @@ namespace ElteNo.Instrumentation
                             builder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                             builder.AppendInt32KeyValuePair(&sequence, "seq"u8);
                             builder.AppendInt32KeyValuePair(&parentSequence, "pSeq"u8);
-                            ref TraceEventBuilder pinnedBuilder = ref builder.GetPinnableReference();
-                            object[] metadata = args.Metadata;
-                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref pinnedBuilder, metadata);
+                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                             try
                             {
                                 builder.AppendParametersGroup("data"u8, 0);
@@ -112,9 +110,7 @@ namespace ElteNo.Instrumentation
                             builder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                             builder.AppendInt32KeyValuePair(&sequence, "seq"u8);
                             builder.AppendInt32KeyValuePair(&parentSequence, "pSeq"u8);
-                            ref TraceEventBuilder pinnedBuilder = ref builder.GetPinnableReference();
-                            object[] metadata = args.Metadata;
-                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref pinnedBuilder, metadata);
+                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                             try
                             {
                                 builder.AppendParametersGroup("data"u8, 0);
@@ -185,9 +181,7 @@ namespace ElteNo.Instrumentation
                                             builder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                                             builder.AppendInt32KeyValuePair(&sequence, "seq"u8);
                                             builder.AppendInt32KeyValuePair(&parentSequence, "pSeq"u8);
-                                            ref TraceEventBuilder pinnedBuilder = ref builder.GetPinnableReference();
-                                            object[] metadata = args.Metadata;
-                                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref pinnedBuilder, metadata);
+                                            ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                                             try
                                             {
                                                 builder.AppendParametersGroup("data"u8, 6);
@@ -281,9 +275,7 @@ namespace ElteNo.Instrumentation
                                                                 builder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                                                                 builder.AppendInt32KeyValuePair(&sequence, "seq"u8);
                                                                 builder.AppendInt32KeyValuePair(&parentSequence, "pSeq"u8);
-                                                                ref TraceEventBuilder pinnedBuilder = ref builder.GetPinnableReference();
-                                                                object[] metadata = args.Metadata;
-                                                                ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref pinnedBuilder, metadata);
+                                                                ExtensionDataBuilder extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                                                                 try
                                                                 {
                                                                     builder.AppendParametersGroup("data"u8, 9);

@@ -28,16 +28,16 @@ namespace ElteNo.Instrumentation
                 LinkedEventType eventType = LinkedEventType.CollectionShown;
                 int sequenceNumber = args.SequenceNumber;
                 int parentSequenceNumber = args.ParentSequenceNumber;
-                int slotNumber = ((LinkedEventData.ContentShownBase)args.Data).SlotNumber;
+                int slotNumber = args.Data.SlotNumber;
                 int totalItems = args.Data.TotalItems;
 
                 fixed(ushort* expId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out var expIdLength))
                 fixed(ushort* userId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out var userIdLength))
                 fixed(ushort* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var correlationVectorLength))
-                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentId, out var contentIdLength))
-                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentType, out var contentTypeLength))
-                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentName, out var contentNameLength))
-                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentSource, out var contentSourceLength))
+                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentId, out var contentIdLength))
+                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentType, out var contentTypeLength))
+                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentName, out var contentNameLength))
+                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentSource, out var contentSourceLength))
                 {
                     traceEventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
                     traceEventBuilder.AppendUInt64KeyValuePair(&privTags, "PartA_PrivTags"u8);
@@ -81,15 +81,15 @@ namespace ElteNo.Instrumentation
                 LinkedEventType eventType = LinkedEventType.ContentFailed;
                 int sequenceNumber = args.SequenceNumber;
                 int parentSequenceNumber = args.ParentSequenceNumber;
-                int slotNumber = ((LinkedEventData.ContentShownBase)args.Data).SlotNumber;
+                int slotNumber = args.Data.SlotNumber;
 
                 fixed(ushort* expId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out var expIdLength))
                 fixed(ushort* userId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out var userIdLength))
                 fixed(ushort* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var correlationVectorLength))
-                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentId, out var contentIdLength))
-                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentType, out var contentTypeLength))
-                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentName, out var contentNameLength))
-                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentSource, out var contentSourceLength))
+                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentId, out var contentIdLength))
+                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentType, out var contentTypeLength))
+                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentName, out var contentNameLength))
+                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentSource, out var contentSourceLength))
                 {
                     traceEventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
                     traceEventBuilder.AppendUInt64KeyValuePair(&privTags, "PartA_PrivTags"u8);
@@ -132,15 +132,15 @@ namespace ElteNo.Instrumentation
                 LinkedEventType eventType = LinkedEventType.ContentShown;
                 int sequenceNumber = args.SequenceNumber;
                 int parentSequenceNumber = args.ParentSequenceNumber;
-                int slotNumber = ((LinkedEventData.ContentShownBase)args.Data).SlotNumber;
+                int slotNumber = args.Data.SlotNumber;
 
                 fixed(ushort* expId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out var expIdLength))
                 fixed(ushort* userId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out var userIdLength))
                 fixed(ushort* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out var correlationVectorLength))
-                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentId, out var contentIdLength))
-                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentType, out var contentTypeLength))
-                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentName, out var contentNameLength))
-                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(((LinkedEventData.ContentShownBase)args.Data).ContentSource, out var contentSourceLength))
+                fixed(ushort* contentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentId, out var contentIdLength))
+                fixed(ushort* contentType = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentType, out var contentTypeLength))
+                fixed(ushort* contentName = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentName, out var contentNameLength))
+                fixed(ushort* contentSource = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentSource, out var contentSourceLength))
                 fixed(ushort* developerExperimentId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.DeveloperExperimentId, out var developerExperimentIdLength))
                 {
                     traceEventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);

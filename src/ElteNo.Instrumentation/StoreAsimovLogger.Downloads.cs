@@ -57,7 +57,7 @@ namespace ElteNo.Instrumentation
                     EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                    using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                    using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                     EventDataBuilder.AppendParametersGroup("data"u8, 2);
                     EventDataBuilder.AppendParametersGroup("err"u8, 3);
                     EventDataBuilder.AppendWStringKeyValuePair(errorType, errorTypeLength, "type"u8);
@@ -108,7 +108,7 @@ namespace ElteNo.Instrumentation
                     EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                    using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                    using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                     EventDataBuilder.AppendParametersGroup("data"u8, 0);
                     EventDataBuilder.EventWriteTransfer(MicrosoftStore, default, default);
                 }
@@ -154,7 +154,7 @@ namespace ElteNo.Instrumentation
                     EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                    using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                    using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                     EventDataBuilder.AppendParametersGroup("data"u8, 0);
                     EventDataBuilder.EventWriteTransfer(MicrosoftStore, default, default);
                 }
@@ -200,7 +200,7 @@ namespace ElteNo.Instrumentation
                     EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                    using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                    using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                     EventDataBuilder.AppendParametersGroup("data"u8, 0);
                     EventDataBuilder.EventWriteTransfer(MicrosoftStore, default, default);
                 }
@@ -260,7 +260,7 @@ namespace ElteNo.Instrumentation
                         EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                         EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                         EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                        using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                        using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                         EventDataBuilder.AppendParametersGroup("data"u8, 2);
                         EventDataBuilder.AppendPackedStructArray("selections"u8, 4);
                         EventDataBuilder.AppendWStringPackedStructFieldInfo("filterId"u8);
@@ -319,7 +319,7 @@ namespace ElteNo.Instrumentation
                     EventDataBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&sequenceNumber, "seq"u8);
                     EventDataBuilder.AppendInt32KeyValuePair(&parentSequenceNumber, "pSeq"u8);
-                    using var ExtensionDataBuilder = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
+                    using var extensionData = StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref EventDataBuilder.GetPinnableReference(), args.Metadata);
                     EventDataBuilder.AppendParametersGroup("data"u8, 1);
                     EventDataBuilder.AppendUInt8KeyValuePair((byte*)&result, "result"u8);
                     EventDataBuilder.EventWriteTransfer(MicrosoftStore, default, default);

@@ -260,7 +260,7 @@ namespace ElteNo.Instrumentation
                         PackedStructArrayBuilder packedSelections = PackedStructArrayBuilder.Create();
                         try
                         {
-                            uint numberOfElements = default;
+                            uint selectionsSizeInBytes = default;
                             byte* selectionsBuffer = default;
                             int* version = default;
                             bool* isDefault = default;
@@ -272,7 +272,7 @@ namespace ElteNo.Instrumentation
                                 packedSelections.AppendWString(StringMarshal.GetNotNullWStringSpan(v.SelectionId));
                                 packedSelections.AppendWString(StringMarshal.GetNotNullWStringSpan(v.SelectionName));
                             }
-                            extensionDataBuilder.AppendPooledByteArray(packedSelections.DangerousWriteElementCountAndGetArray(value.FilterSelections.Length, ref numberOfElements), ref selectionsBuffer);
+                            extensionDataBuilder.AppendPooledByteArray(packedSelections.DangerousWriteElementCountAndGetArray(value.FilterSelections.Length, ref selectionsSizeInBytes), ref selectionsBuffer);
                             extensionDataBuilder.AppendInt32(1, ref version);
                             extensionDataBuilder.AppendBool(value.IsDefault, ref isDefault);
                             extensionDataBuilder.AppendInt32(value.FilterSelectedSequenceNumber, ref sequenceNumber);
@@ -283,7 +283,7 @@ namespace ElteNo.Instrumentation
                             eventBuilder.AppendWStringPackedStructFieldInfo("filterName"u8);
                             eventBuilder.AppendWStringPackedStructFieldInfo("selectionId"u8);
                             eventBuilder.AppendWStringPackedStructFieldInfo("selectionName"u8);
-                            eventBuilder.AppendPackedStructBuffer((void*)selectionsBuffer, numberOfElements);
+                            eventBuilder.AppendPackedStructBuffer(selectionsBuffer, selectionsSizeInBytes);
                             eventBuilder.AppendBoolKeyValuePair(isDefault, "default"u8);
                             eventBuilder.AppendInt32KeyValuePair(sequenceNumber, "seq"u8);
                         }
@@ -525,7 +525,7 @@ namespace ElteNo.Instrumentation
                         int* version = default;
                         byte* taskType = default;
                         extensionDataBuilder.AppendInt32(1, ref version);
-                        extensionDataBuilder.AppendUInt8((byte)value.Type, ref taskType);
+                        extensionDataBuilder.AppendUInt8(value.Type, ref taskType);
                         eventBuilder.AppendParametersGroup("BackgroundTask"u8, 2);
                         eventBuilder.AppendInt32KeyValuePair(version, "ver"u8);
                         eventBuilder.AppendUInt8KeyValuePair(taskType, "type"u8);

@@ -11,10 +11,10 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.InstallFailedV2 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
+            global::Microsoft.Telemetry.TraceEventBuilder builder = global::Microsoft.Telemetry.TraceEventBuilder.Create(0, global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
-                if (!_.IsEnabledFor(MicrosoftStore)) return;
+                if (!builder.IsEnabledFor(MicrosoftStore)) return;
                 global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.InstallFailed;
@@ -28,39 +28,36 @@ namespace ElteNo.Instrumentation
                 fixed (global::System.UInt16* _data_err_type_valuePtr3 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.Error.Type, out global::System.UInt32 _data_err_type_length3))
                 fixed (global::System.UInt16* _data_err_msg_valuePtr4 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.Error.Message, out global::System.UInt32 _data_err_msg_length4))
                 {
-                    _.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
-                    _.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
-                    _.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
-                    _.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
-                    _.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
-                    _.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
-                    _.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
-                    _.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
-                    ref global::Microsoft.Telemetry.TraceEventBuilder _24 = ref _.GetPinnableReference();
-                    global::Microsoft.Telemetry.ExtensionDataBuilder _23;
-                    global::System.Object?[] _22 = args.Metadata;
-                    _23 = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref _24, _22);
+                    builder.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
+                    builder.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
+                    builder.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
+                    builder.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
+                    builder.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
+                    builder.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
+                    builder.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
+                    global::Microsoft.Telemetry.ExtensionDataBuilder extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                     try
                     {
-                        _.AppendParametersGroup([100, 97, 116, 97], 2);
-                        _.AppendParametersGroup([101, 114, 114], 3);
-                        _.AppendWStringKeyValuePair(_data_err_type_valuePtr3, _data_err_type_length3, [116, 121, 112, 101]);
-                        _.AppendInt32KeyValuePair(&_data_err_hr, [104, 114]);
-                        _.AppendWStringKeyValuePair(_data_err_msg_valuePtr4, _data_err_msg_length4, [109, 115, 103]);
-                        _.AppendUInt8KeyValuePair((byte*)&_data_result, [114, 101, 115, 117, 108, 116]);
-                        _.EventWriteTransfer(MicrosoftStore);
+                        builder.AppendParametersGroup([100, 97, 116, 97], 2);
+                        builder.AppendParametersGroup([101, 114, 114], 3);
+                        builder.AppendWStringKeyValuePair(_data_err_type_valuePtr3, _data_err_type_length3, [116, 121, 112, 101]);
+                        builder.AppendInt32KeyValuePair(&_data_err_hr, [104, 114]);
+                        builder.AppendWStringKeyValuePair(_data_err_msg_valuePtr4, _data_err_msg_length4, [109, 115, 103]);
+                        builder.AppendUInt8KeyValuePair((byte*)&_data_result, [114, 101, 115, 117, 108, 116]);
+                        builder.EventWriteTransfer(MicrosoftStore);
                     }
                     finally
                     {
-                        _23.Dispose();
+                        extensionData.Dispose();
                     }
                 }
             }
             finally
             {
-                _.Dispose();
+                builder.Dispose();
             }
         }
 
@@ -69,10 +66,10 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.InstallStartedV1 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
+            global::Microsoft.Telemetry.TraceEventBuilder builder = global::Microsoft.Telemetry.TraceEventBuilder.Create(0, global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
-                if (!_.IsEnabledFor(MicrosoftStore)) return;
+                if (!builder.IsEnabledFor(MicrosoftStore)) return;
                 global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.InstallStarted;
@@ -82,34 +79,31 @@ namespace ElteNo.Instrumentation
                 fixed (global::System.UInt16* _PartAExt_app_userId_valuePtr1 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out global::System.UInt32 _PartAExt_app_userId_length1))
                 fixed (global::System.UInt16* _Properties___TlgCV___valuePtr2 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out global::System.UInt32 _Properties___TlgCV___length2))
                 {
-                    _.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
-                    _.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
-                    _.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
-                    _.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
-                    _.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
-                    _.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
-                    _.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
-                    _.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
-                    ref global::Microsoft.Telemetry.TraceEventBuilder _18 = ref _.GetPinnableReference();
-                    global::Microsoft.Telemetry.ExtensionDataBuilder _17;
-                    global::System.Object?[] _16 = args.Metadata;
-                    _17 = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref _18, _16);
+                    builder.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
+                    builder.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
+                    builder.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
+                    builder.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
+                    builder.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
+                    builder.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
+                    builder.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
+                    global::Microsoft.Telemetry.ExtensionDataBuilder extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                     try
                     {
-                        _.AppendParametersGroup([100, 97, 116, 97], 0);
-                        _.EventWriteTransfer(MicrosoftStore);
+                        builder.AppendParametersGroup([100, 97, 116, 97], 0);
+                        builder.EventWriteTransfer(MicrosoftStore);
                     }
                     finally
                     {
-                        _17.Dispose();
+                        extensionData.Dispose();
                     }
                 }
             }
             finally
             {
-                _.Dispose();
+                builder.Dispose();
             }
         }
 
@@ -118,10 +112,10 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PageShownV2 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
+            global::Microsoft.Telemetry.TraceEventBuilder builder = global::Microsoft.Telemetry.TraceEventBuilder.Create(0, global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
-                if (!_.IsEnabledFor(MicrosoftStore)) return;
+                if (!builder.IsEnabledFor(MicrosoftStore)) return;
                 global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.Navigation;
@@ -136,39 +130,36 @@ namespace ElteNo.Instrumentation
                 fixed (global::System.UInt16* _data_uri_valuePtr4 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.PageUri, out global::System.UInt32 _data_uri_length4))
                 fixed (global::System.UInt16* _data_tags_valuePtr5 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.PageTags, out global::System.UInt32 _data_tags_length5))
                 {
-                    _.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
-                    _.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
-                    _.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
-                    _.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
-                    _.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
-                    _.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
-                    _.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
-                    _.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
-                    ref global::Microsoft.Telemetry.TraceEventBuilder _47 = ref _.GetPinnableReference();
-                    global::Microsoft.Telemetry.ExtensionDataBuilder _46;
-                    global::System.Object?[] _45 = args.Metadata;
-                    _46 = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref _47, _45);
+                    builder.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
+                    builder.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
+                    builder.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
+                    builder.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
+                    builder.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
+                    builder.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
+                    builder.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
+                    global::Microsoft.Telemetry.ExtensionDataBuilder extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                     try
                     {
-                        _.AppendParametersGroup([100, 97, 116, 97], 5);
-                        _.AppendUInt8KeyValuePair((byte*)&_data_type, [116, 121, 112, 101]);
-                        _.AppendWStringKeyValuePair(_data_id_valuePtr3, _data_id_length3, [105, 100]);
-                        _.AppendWStringKeyValuePair(_data_uri_valuePtr4, _data_uri_length4, [117, 114, 105]);
-                        _.AppendWStringKeyValuePair(_data_tags_valuePtr5, _data_tags_length5, [116, 97, 103, 115]);
-                        _.AppendGuidKeyValuePair(&_data_imp, [105, 109, 112]);
-                        _.EventWriteTransfer(MicrosoftStore);
+                        builder.AppendParametersGroup([100, 97, 116, 97], 5);
+                        builder.AppendUInt8KeyValuePair((byte*)&_data_type, [116, 121, 112, 101]);
+                        builder.AppendWStringKeyValuePair(_data_id_valuePtr3, _data_id_length3, [105, 100]);
+                        builder.AppendWStringKeyValuePair(_data_uri_valuePtr4, _data_uri_length4, [117, 114, 105]);
+                        builder.AppendWStringKeyValuePair(_data_tags_valuePtr5, _data_tags_length5, [116, 97, 103, 115]);
+                        builder.AppendGuidKeyValuePair(&_data_imp, [105, 109, 112]);
+                        builder.EventWriteTransfer(MicrosoftStore);
                     }
                     finally
                     {
-                        _46.Dispose();
+                        extensionData.Dispose();
                     }
                 }
             }
             finally
             {
-                _.Dispose();
+                builder.Dispose();
             }
         }
 
@@ -177,10 +168,10 @@ namespace ElteNo.Instrumentation
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
         public unsafe void Write(global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEvent.PopupCardShownV1 args)
         {
-            global::Microsoft.Telemetry.TraceEventBuilder _ = global::Microsoft.Telemetry.TraceEventBuilder.Create((global::System.UInt16)(0), global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
+            global::Microsoft.Telemetry.TraceEventBuilder builder = global::Microsoft.Telemetry.TraceEventBuilder.Create(0, global::System.Diagnostics.Tracing.EventChannel.Operational, global::System.Diagnostics.Tracing.EventLevel.Verbose, global::System.Diagnostics.Tracing.EventOpcode.Info, global::System.Diagnostics.Tracing.EventTask.None, unchecked((global::System.Diagnostics.Tracing.EventKeywords)global::ElteNo.Interop.Microsoft.MICROSOFT_KEYWORD.CRITICAL_DATA));
             try
             {
-                if (!_.IsEnabledFor(MicrosoftStore)) return;
+                if (!builder.IsEnabledFor(MicrosoftStore)) return;
                 global::System.UInt64 _PartA_PrivTags = global::ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
                 global::System.Int32 _PartA_Ver = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType _type = global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType.PopupCardShown;
@@ -195,39 +186,36 @@ namespace ElteNo.Instrumentation
                 fixed (global::System.UInt16* _data_contentName_valuePtr5 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentName, out global::System.UInt32 _data_contentName_length5))
                 fixed (global::System.UInt16* _data_contentSource_valuePtr6 = &global::Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ContentSource, out global::System.UInt32 _data_contentSource_length6))
                 {
-                    _.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
-                    _.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
-                    _.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
-                    _.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
-                    _.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
-                    _.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
-                    _.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
-                    _.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
-                    _.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
-                    ref global::Microsoft.Telemetry.TraceEventBuilder _75 = ref _.GetPinnableReference();
-                    global::Microsoft.Telemetry.ExtensionDataBuilder _74;
-                    global::System.Object?[] _73 = args.Metadata;
-                    _74 = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref _75, _73);
+                    builder.AppendEventTagAndName(global::System.Diagnostics.Tracing.EventTags.None, [76, 105, 110, 107, 101, 100, 69, 118, 101, 110, 116]);
+                    builder.AppendUInt64KeyValuePair(&_PartA_PrivTags, [80, 97, 114, 116, 65, 95, 80, 114, 105, 118, 84, 97, 103, 115]);
+                    builder.AppendInt32KeyValuePair(&_PartA_Ver, [118, 101, 114]);
+                    builder.AppendUInt16KeyValuePair((global::System.UInt16*)&_type, [116, 121, 112, 101]);
+                    builder.AppendParametersGroup([80, 97, 114, 116, 65, 69, 120, 116, 95, 97, 112, 112], 2);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_expId_valuePtr0, _PartAExt_app_expId_length0, [101, 120, 112, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_PartAExt_app_userId_valuePtr1, _PartAExt_app_userId_length1, [117, 115, 101, 114, 73, 100]);
+                    builder.AppendWStringKeyValuePair(_Properties___TlgCV___valuePtr2, _Properties___TlgCV___length2, [95, 95, 84, 108, 103, 67, 86, 95, 95]);
+                    builder.AppendInt32KeyValuePair(&_seq, [115, 101, 113]);
+                    builder.AppendInt32KeyValuePair(&_pSeq, [112, 83, 101, 113]);
+                    global::Microsoft.Telemetry.ExtensionDataBuilder extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata);
                     try
                     {
-                        _.AppendParametersGroup([100, 97, 116, 97], 5);
-                        _.AppendWStringKeyValuePair(_data_contentId_valuePtr3, _data_contentId_length3, [99, 111, 110, 116, 101, 110, 116, 73, 100]);
-                        _.AppendWStringKeyValuePair(_data_contentType_valuePtr4, _data_contentType_length4, [99, 111, 110, 116, 101, 110, 116, 84, 121, 112, 101]);
-                        _.AppendWStringKeyValuePair(_data_contentName_valuePtr5, _data_contentName_length5, [99, 111, 110, 116, 101, 110, 116, 78, 97, 109, 101]);
-                        _.AppendWStringKeyValuePair(_data_contentSource_valuePtr6, _data_contentSource_length6, [99, 111, 110, 116, 101, 110, 116, 83, 111, 117, 114, 99, 101]);
-                        _.AppendInt32KeyValuePair(&_data_slot, [115, 108, 111, 116]);
-                        _.EventWriteTransfer(MicrosoftStore);
+                        builder.AppendParametersGroup([100, 97, 116, 97], 5);
+                        builder.AppendWStringKeyValuePair(_data_contentId_valuePtr3, _data_contentId_length3, [99, 111, 110, 116, 101, 110, 116, 73, 100]);
+                        builder.AppendWStringKeyValuePair(_data_contentType_valuePtr4, _data_contentType_length4, [99, 111, 110, 116, 101, 110, 116, 84, 121, 112, 101]);
+                        builder.AppendWStringKeyValuePair(_data_contentName_valuePtr5, _data_contentName_length5, [99, 111, 110, 116, 101, 110, 116, 78, 97, 109, 101]);
+                        builder.AppendWStringKeyValuePair(_data_contentSource_valuePtr6, _data_contentSource_length6, [99, 111, 110, 116, 101, 110, 116, 83, 111, 117, 114, 99, 101]);
+                        builder.AppendInt32KeyValuePair(&_data_slot, [115, 108, 111, 116]);
+                        builder.EventWriteTransfer(MicrosoftStore);
                     }
                     finally
                     {
-                        _74.Dispose();
+                        extensionData.Dispose();
                     }
                 }
             }
             finally
             {
-                _.Dispose();
+                builder.Dispose();
             }
         }
     }

@@ -35,7 +35,7 @@ namespace ElteNo.Instrumentation
                     eventBuilder.AppendWStringKeyValuePair(correlationVector, correlationVectorLength, "__TlgCV__"u8);
                     eventBuilder.AppendInt32KeyValuePair(&latency, "latencyInMs"u8);
                     eventBuilder.AppendInt32KeyValuePair(&timeoutThreshold, "timeoutThresholdInMs"u8);
-                    eventBuilder.AppendInt32KeyValuePair((int*)&resultCode, "resultCode"u8);
+                    eventBuilder.AppendInt32KeyValuePair(&resultCode, "resultCode"u8);
                     eventBuilder.AppendInt32KeyValuePair(&statusCode, "statusCode"u8);
                     eventBuilder.AppendInt32KeyValuePair(&itemCount, "itemCount"u8);
                     eventBuilder.EventWriteTransfer(MicrosoftWindowsStore, null, null);
@@ -131,7 +131,7 @@ namespace ElteNo.Instrumentation
                     eventBuilder.AppendWStringKeyValuePair(targetUri, targetUriLength, "targetUri"u8);
                     eventBuilder.AppendWStringKeyValuePair(protocolStatusCode, protocolStatusCodeLength, "protocolStatusCode"u8);
                     eventBuilder.AppendInt32KeyValuePair(&requestServiceErrorCode, "serviceErrorCode"u8);
-                    eventBuilder.AppendInt32KeyValuePair((int*)&requestHttpMethod, "requestMethod"u8);
+                    eventBuilder.AppendInt32KeyValuePair(&requestHttpMethod, "requestMethod"u8);
                     eventBuilder.AppendBoolKeyValuePair(&requestIsSucceeded, "succeeded"u8);
                     eventBuilder.AppendUInt64KeyValuePair(&requestResponseSizeBytes, "responseSizeBytes"u8);
                     eventBuilder.AppendWStringKeyValuePair(responseContentType, responseContentTypeLength, "responseContentType"u8);
@@ -248,7 +248,7 @@ namespace ElteNo.Instrumentation
                     eventBuilder.AppendWStringKeyValuePair(product, productLength, "product"u8);
                     eventBuilder.AppendWStringKeyValuePair(actionType, actionTypeLength, "actionType"u8);
                     eventBuilder.AppendWStringKeyValuePair(content, contentLength, "content"u8);
-                    eventBuilder.AppendInt32KeyValuePair((int*)&behavior, "behavior"u8);
+                    eventBuilder.AppendInt32KeyValuePair(&behavior, "behavior"u8);
                     eventBuilder.AppendWStringKeyValuePair(version, versionLength, "ver"u8);
                     eventBuilder.AppendWStringKeyValuePair(contentVersion, contentVersionLength, "contentVer"u8);
                     eventBuilder.AppendInt32KeyValuePair(&screenState, "screenState"u8);

@@ -3,7 +3,6 @@ namespace ElteNo.Instrumentation
     using System;
     using System.CodeDom.Compiler;
     using ElteNo.Interop.Microsoft;
-    using String = System.String;
     
     public sealed partial class StoreAsimovLogger : System.IDisposable
     {
@@ -12,14 +11,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.PageView args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(((ushort)(0)), System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
             try
             {
                 if ((builder.IsEnabledFor(this.MicrosoftStore) == false))
                 {
                     return;
                 }
-                System.UInt64 __TlgEventKeywords__ = PDT.ProductAndServiceUsage;
+                System.UInt64 __TlgPrivacyTags__ = PDT.ProductAndServiceUsage;
                 System.Int32 ViewInfo_ResolutionHeight_value = args.ViewInfo.ResolutionHeight;
                 System.Int32 ViewInfo_ResolutionWidth_value = args.ViewInfo.ResolutionWidth;
                 System.Int32 ViewInfo_ViewportHeight_value = args.ViewInfo.ViewportHeight;
@@ -90,7 +89,7 @@ namespace ElteNo.Instrumentation
                                                                                             fixed (ushort* TasGuid_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.TasGuid, out TasGuid_strlen_value))
                                                                                             {
                                                                                                 builder.AppendEventTagAndName(unchecked((System.Diagnostics.Tracing.EventTags) (0)), "PageView"u8);
-                                                                                                builder.AppendUInt64KeyValuePair(&__TlgEventKeywords__, "PartA_PrivTags"u8);
+                                                                                                builder.AppendUInt64KeyValuePair(&__TlgPrivacyTags__, "PartA_PrivTags"u8);
                                                                                                 builder.AppendWStringKeyValuePair(CorrelationVector_pinner, CorrelationVector_strlen_value, "__TlgCV__"u8);
                                                                                                 builder.AppendWStringKeyValuePair(CorrelationVectorRoot_pinner, CorrelationVectorRoot_strlen_value, "correlationVectorRoot"u8);
                                                                                                 builder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -155,14 +154,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.PurchaseAttempt args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(((ushort)(0)), System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
             try
             {
                 if ((builder.IsEnabledFor(this.MicrosoftWindowsStore) == false))
                 {
                     return;
                 }
-                System.UInt64 __TlgEventKeywords__ = PDT.ProductAndServiceUsage;
+                System.UInt64 __TlgPrivacyTags__ = PDT.ProductAndServiceUsage;
                 System.UInt32 CorrelationVector_strlen_value;
                 fixed (ushort* CorrelationVector_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out CorrelationVector_strlen_value))
                 {
@@ -194,7 +193,7 @@ namespace ElteNo.Instrumentation
                                                     fixed (ushort* StoreRegion_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.StoreRegion, out StoreRegion_strlen_value))
                                                     {
                                                         builder.AppendEventTagAndName(unchecked((System.Diagnostics.Tracing.EventTags) (0)), "PurchaseAttempt"u8);
-                                                        builder.AppendUInt64KeyValuePair(&__TlgEventKeywords__, "PartA_PrivTags"u8);
+                                                        builder.AppendUInt64KeyValuePair(&__TlgPrivacyTags__, "PartA_PrivTags"u8);
                                                         builder.AppendWStringKeyValuePair(CorrelationVector_pinner, CorrelationVector_strlen_value, "__TlgCV__"u8);
                                                         builder.AppendWStringKeyValuePair(FlowId_pinner, FlowId_strlen_value, "flowId"u8);
                                                         builder.AppendWStringKeyValuePair(ProductId_pinner, ProductId_strlen_value, "productId"u8);
@@ -228,14 +227,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.PurchaseAuthentication args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(((ushort)(0)), System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
             try
             {
                 if ((builder.IsEnabledFor(this.MicrosoftWindowsStore) == false))
                 {
                     return;
                 }
-                System.UInt64 __TlgEventKeywords__ = PDT.ProductAndServiceUsage;
+                System.UInt64 __TlgPrivacyTags__ = PDT.ProductAndServiceUsage;
                 System.Boolean MsaLessEligible_value = args.IsMsaLessEligible;
                 System.UInt32 CorrelationVector_strlen_value;
                 fixed (ushort* CorrelationVector_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out CorrelationVector_strlen_value))
@@ -298,7 +297,7 @@ namespace ElteNo.Instrumentation
                                                                                             fixed (ushort* CallerApplicationId_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out CallerApplicationId_strlen_value))
                                                                                             {
                                                                                                 builder.AppendEventTagAndName(((System.Diagnostics.Tracing.EventTags)(MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE | MICROSOFT_EVENTTAG.REALTIME_LATENCY)), "PurchaseAuthentication"u8);
-                                                                                                builder.AppendUInt64KeyValuePair(&__TlgEventKeywords__, "PartA_PrivTags"u8);
+                                                                                                builder.AppendUInt64KeyValuePair(&__TlgPrivacyTags__, "PartA_PrivTags"u8);
                                                                                                 builder.AppendWStringKeyValuePair(CorrelationVector_pinner, CorrelationVector_strlen_value, "__TlgCV__"u8);
                                                                                                 builder.AppendWStringKeyValuePair(CorrelationVectorRoot_pinner, CorrelationVectorRoot_strlen_value, "correlationVectorRoot"u8);
                                                                                                 builder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -355,14 +354,14 @@ namespace ElteNo.Instrumentation
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
         public unsafe void Write(Microsoft.Marketplace.Storefront.Telemetry.Events.PurchaseBegin args)
         {
-            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(((ushort)(0)), System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
+            Microsoft.Telemetry.TraceEventBuilder builder = Microsoft.Telemetry.TraceEventBuilder.Create(0, System.Diagnostics.Tracing.EventChannel.Operational, System.Diagnostics.Tracing.EventLevel.Verbose, System.Diagnostics.Tracing.EventOpcode.Info, System.Diagnostics.Tracing.EventTask.None, ((System.Diagnostics.Tracing.EventKeywords)(MICROSOFT_KEYWORD.CRITICAL_DATA)));
             try
             {
                 if ((builder.IsEnabledFor(this.MicrosoftStore) == false))
                 {
                     return;
                 }
-                System.UInt64 __TlgEventKeywords__ = PDT.ProductAndServiceUsage;
+                System.UInt64 __TlgPrivacyTags__ = PDT.ProductAndServiceUsage;
                 System.Boolean MsaLessEligible_value = args.IsMsaLessEligible;
                 System.Boolean AuthPromptBeforePurchase_value = args.AuthPromptBeforePurchase;
                 System.UInt32 CorrelationVector_strlen_value;
@@ -423,7 +422,7 @@ namespace ElteNo.Instrumentation
                                                                                         fixed (ushort* CallerApplicationId_pinner = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CallerApplicationId, out CallerApplicationId_strlen_value))
                                                                                         {
                                                                                             builder.AppendEventTagAndName(((System.Diagnostics.Tracing.EventTags)MICROSOFT_EVENTTAG.CRITICAL_PERSISTENCE), "PurchaseBegin"u8);
-                                                                                            builder.AppendUInt64KeyValuePair(&__TlgEventKeywords__, "PartA_PrivTags"u8);
+                                                                                            builder.AppendUInt64KeyValuePair(&__TlgPrivacyTags__, "PartA_PrivTags"u8);
                                                                                             builder.AppendWStringKeyValuePair(CorrelationVector_pinner, CorrelationVector_strlen_value, "__TlgCV__"u8);
                                                                                             builder.AppendWStringKeyValuePair(CorrelationVectorRoot_pinner, CorrelationVectorRoot_strlen_value, "correlationVectorRoot"u8);
                                                                                             builder.AppendParametersGroup("PartAExt_app"u8, 2);

@@ -21,13 +21,12 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong eventTags = PDT.ProductAndServiceUsage;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 Int32 version = 3;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (7));
                 Int32 seq = args.SequenceNumber;
                 Int32 pSeq = args.ParentSequenceNumber;
-                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.ContentShownBase data = args.Data;
-                Int32 slot = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.ContentShownBase)(data)).SlotNumber;
+                Int32 slot = args.Data.SlotNumber;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.ScrollType reason = args.Data.Reason;
                 fixed (System.UInt16* expId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out uint length12)) {
                     fixed (System.UInt16* userId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out uint length13)) {
@@ -41,7 +40,7 @@ namespace ElteNo.Instrumentation
                                                     fixed (System.UInt16* pId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ProductId, out uint length21)) {
                                                         fixed (System.UInt16* devExpId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.DeveloperExperimentId, out uint length22)) {
                                                             eventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
-                                                            eventBuilder.AppendUInt64KeyValuePair(&eventTags, "PartA_PrivTags"u8);
+                                                            eventBuilder.AppendUInt64KeyValuePair(&privacyTags, "PartA_PrivTags"u8);
                                                             eventBuilder.AppendInt32KeyValuePair(&version, "ver"u8);
                                                             eventBuilder.AppendUInt16KeyValuePair((System.UInt16*)&type, "type"u8);
                                                             eventBuilder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -50,9 +49,7 @@ namespace ElteNo.Instrumentation
                                                             eventBuilder.AppendWStringKeyValuePair(correlationVector, length14, "__TlgCV__"u8);
                                                             eventBuilder.AppendInt32KeyValuePair(&seq, "seq"u8);
                                                             eventBuilder.AppendInt32KeyValuePair(&pSeq, "pSeq"u8);
-                                                            ref var builderRef = ref eventBuilder.GetPinnableReference();
-                                                            object[] metadata = args.Metadata;
-                                                            using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builderRef, metadata)) {
+                                                            using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref eventBuilder.GetPinnableReference(), args.Metadata)) {
                                                                 eventBuilder.AppendParametersGroup("data"u8, 10);
                                                                 eventBuilder.AppendWStringKeyValuePair(contentId, length15, "contentId"u8);
                                                                 eventBuilder.AppendWStringKeyValuePair(contentType, length16, "contentType"u8);
@@ -92,7 +89,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong eventTags = PDT.ProductAndServiceUsage;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 Int32 version = 1;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type2 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (27));
                 Int32 seq1 = args.SequenceNumber;
@@ -102,7 +99,7 @@ namespace ElteNo.Instrumentation
                         fixed (System.UInt16* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out uint length25)) {
                             fixed (System.UInt16* uri = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.ActivationUri, out uint length26)) {
                                 eventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
-                                eventBuilder.AppendUInt64KeyValuePair(&eventTags, "PartA_PrivTags"u8);
+                                eventBuilder.AppendUInt64KeyValuePair(&privacyTags, "PartA_PrivTags"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&version, "ver"u8);
                                 eventBuilder.AppendUInt16KeyValuePair((System.UInt16*)&type2, "type"u8);
                                 eventBuilder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -111,9 +108,7 @@ namespace ElteNo.Instrumentation
                                 eventBuilder.AppendWStringKeyValuePair(correlationVector, length25, "__TlgCV__"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&seq1, "seq"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&pSeq1, "pSeq"u8);
-                                ref var builderRef = ref eventBuilder.GetPinnableReference();
-                                object[] metadata = args.Metadata;
-                                using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builderRef, metadata)) {
+                                using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref eventBuilder.GetPinnableReference(), args.Metadata)) {
                                     eventBuilder.AppendParametersGroup("data"u8, 1);
                                     eventBuilder.AppendWStringKeyValuePair(uri, length26, "uri"u8);
                                     eventBuilder.EventWriteTransfer(this.MicrosoftStore);
@@ -137,19 +132,18 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong eventTags = PDT.ProductAndServiceUsage;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 Int32 version = 2;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type3 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (20));
                 Int32 seq2 = args.SequenceNumber;
                 Int32 pSeq2 = args.ParentSequenceNumber;
-                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.PurchaseCompletedV2 data = args.Data;
-                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.CompletionType result = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.PurchaseCompletedV2)(data)).Result;
+                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.CompletionType result = args.Data.Result;
                 fixed (System.UInt16* expId2 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out uint length27)) {
                     fixed (System.UInt16* userId2 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out uint length28)) {
                         fixed (System.UInt16* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out uint length29)) {
                             fixed (System.UInt16* orderId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.OrderId, out uint length30)) {
                                 eventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
-                                eventBuilder.AppendUInt64KeyValuePair(&eventTags, "PartA_PrivTags"u8);
+                                eventBuilder.AppendUInt64KeyValuePair(&privacyTags, "PartA_PrivTags"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&version, "ver"u8);
                                 eventBuilder.AppendUInt16KeyValuePair((System.UInt16*)&type3, "type"u8);
                                 eventBuilder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -158,9 +152,7 @@ namespace ElteNo.Instrumentation
                                 eventBuilder.AppendWStringKeyValuePair(correlationVector, length29, "__TlgCV__"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&seq2, "seq"u8);
                                 eventBuilder.AppendInt32KeyValuePair(&pSeq2, "pSeq"u8);
-                                ref var builderRef = ref eventBuilder.GetPinnableReference();
-                                object[] metadata = args.Metadata;
-                                using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builderRef, metadata)) {
+                                using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref eventBuilder.GetPinnableReference(), args.Metadata)) {
                                     eventBuilder.AppendParametersGroup("data"u8, 2);
                                     eventBuilder.AppendUInt8KeyValuePair((byte*)&result, "result"u8);
                                     eventBuilder.AppendWStringKeyValuePair(orderId, length30, "orderId"u8);
@@ -185,14 +177,13 @@ namespace ElteNo.Instrumentation
                     return;
                 }
 
-                ulong eventTags = PDT.ProductAndServiceUsage;
+                ulong privacyTags = PDT.ProductAndServiceUsage;
                 Int32 version = 3;
                 global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type4 = ((global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType) (21));
                 Int32 seq3 = args.SequenceNumber;
                 Int32 pSeq3 = args.ParentSequenceNumber;
-                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.ActionFailedBase data = args.Data;
-                int hr = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.ActionFailedBase)(data)).Error.HResult;
-                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.CompletionType result1 = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData.PurchaseFailedV3)(data)).Result;
+                int hr = args.Data.Error.HResult;
+                global::Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.CompletionType result1 = args.Data.Result;
                 fixed (System.UInt16* expId3 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out uint length31)) {
                     fixed (System.UInt16* userId3 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out uint length32)) {
                         fixed (System.UInt16* correlationVector = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out uint length33)) {
@@ -200,7 +191,7 @@ namespace ElteNo.Instrumentation
                                 fixed (System.UInt16* msg = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.Error.Message, out uint length35)) {
                                     fixed (System.UInt16* orderId1 = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.Data.OrderId, out uint length36)) {
                                         eventBuilder.AppendEventTagAndName(EventTags.None, "LinkedEvent"u8);
-                                        eventBuilder.AppendUInt64KeyValuePair(&eventTags, "PartA_PrivTags"u8);
+                                        eventBuilder.AppendUInt64KeyValuePair(&privacyTags, "PartA_PrivTags"u8);
                                         eventBuilder.AppendInt32KeyValuePair(&version, "ver"u8);
                                         eventBuilder.AppendUInt16KeyValuePair((System.UInt16*)&type4, "type"u8);
                                         eventBuilder.AppendParametersGroup("PartAExt_app"u8, 2);
@@ -209,9 +200,7 @@ namespace ElteNo.Instrumentation
                                         eventBuilder.AppendWStringKeyValuePair(correlationVector, length33, "__TlgCV__"u8);
                                         eventBuilder.AppendInt32KeyValuePair(&seq3, "seq"u8);
                                         eventBuilder.AppendInt32KeyValuePair(&pSeq3, "pSeq"u8);
-                                        ref var builderRef = ref eventBuilder.GetPinnableReference();
-                                        object[] metadata = args.Metadata;
-                                        using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builderRef, metadata)) {
+                                        using (var extensionData = TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref eventBuilder.GetPinnableReference(), args.Metadata)) {
                                             eventBuilder.AppendParametersGroup("data"u8, 3);
                                             eventBuilder.AppendParametersGroup("err"u8, 3);
                                             eventBuilder.AppendWStringKeyValuePair(type5, length34, "type"u8);

@@ -108,7 +108,7 @@ namespace ElteNo.Instrumentation
           eb.AppendEventTagAndName(EventTags.None, "ReportError"u8);
           eb.AppendUInt64KeyValuePair(&_Microsoft_Telemetry_PartA_PrivTags, "PartA_PrivTags"u8);
           eb.AppendWStringKeyValuePair(Fixed__4, Length__4, "__TlgCV__"u8);
-          eb.AppendInt32KeyValuePair((int*)&__errorId, "errorId"u8);
+          eb.AppendInt32KeyValuePair(&__errorId, "errorId"u8);
           eb.AppendInt32KeyValuePair(&__errorCode, "errorCode"u8);
           eb.AppendWStringKeyValuePair(Fixed__5, Length__5, "logMessage"u8);
           eb.AppendInt32KeyValuePair(&__lineNumber, "lineNumber"u8);

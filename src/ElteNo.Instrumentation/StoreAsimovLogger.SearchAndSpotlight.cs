@@ -8,8 +8,6 @@ using Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents;
 
 namespace ElteNo.Instrumentation
 {
-    using Container = Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventData;
-
     public sealed partial class StoreAsimovLogger : IDisposable
     {
         #region GENERATED METHODS
@@ -190,7 +188,7 @@ namespace ElteNo.Instrumentation
                 LinkedEventType eventType = LinkedEventType.SearchSuggestionShown;
                 int sequenceNumber = args.SequenceNumber;
                 int parentSequenceNumber = args.ParentSequenceNumber;
-                Container.ContentShownBase shownContent = args.Data;
+                LinkedEventData.ContentShownBase shownContent = args.Data;
                 int slotNumber = shownContent.SlotNumber;
                 uint expIdLength, userIdLength, correlationVectorLength, contentIdLength, contentTypeLength, contentNameLength, contentSourceLength;
                 fixed (ushort* expId = &StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.ExpId, out expIdLength))
@@ -251,7 +249,7 @@ namespace ElteNo.Instrumentation
                 LinkedEventType eventType = LinkedEventType.SpotlightItemShown;
                 int sequenceNumber = args.SequenceNumber;
                 int parentSequenceNumber = args.ParentSequenceNumber;
-                Container.ContentShownBase shownContent = args.Data;
+                LinkedEventData.ContentShownBase shownContent = args.Data;
                 int slotNumber = shownContent.SlotNumber;
                 SpotlightItemViewMode viewMode = args.Data.ViewMode;
                 uint expIdLength, userIdLength, correlationVectorLength, contentIdLength, contentTypeLength, contentNameLength, contentSourceLength, eventsUriLength, impressionsUriLength;

@@ -15,8 +15,7 @@ namespace ElteNo.Instrumentation
                 if (builder.IsEnabledFor(MicrosoftStore))
                 {
                     ulong PartA_PrivTags = PDT.ProductAndServiceUsage;
-                    int ver = ((int)(1));
-                    System.Diagnostics.Tracing.EventTags tags = System.Diagnostics.Tracing.EventTags.None;
+                    int ver = 1;
                     Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType type = ((Microsoft.Marketplace.Storefront.Telemetry.LinkedEvents.LinkedEventType)(5));
                     int seq = args.SequenceNumber;
                     int pSeq = args.ParentSequenceNumber;
@@ -29,7 +28,7 @@ namespace ElteNo.Instrumentation
                     fixed (ushort* userIdPinned = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.ApplicationInfo.UserId, out userIdLength))
                     fixed (ushort* __TlgCV__Pinned = &Microsoft.Telemetry.InteropServices.StringMarshal.GetNotNullWStringPinnableReferenceAndLength(args.CorrelationVector, out __TlgCV__Length))
                     {
-                        builder.AppendEventTagAndName(tags, "LinkedEvent"u8);
+                        builder.AppendEventTagAndName(System.Diagnostics.Tracing.EventTags.None, "LinkedEvent"u8);
                         builder.AppendUInt64KeyValuePair(&PartA_PrivTags, "PartA_PrivTags"u8);
                         builder.AppendInt32KeyValuePair(&ver, "ver"u8);
                         builder.AppendUInt16KeyValuePair((ushort*)(&type), "type"u8);
@@ -39,7 +38,7 @@ namespace ElteNo.Instrumentation
                         builder.AppendWStringKeyValuePair(__TlgCV__Pinned, __TlgCV__Length, "__TlgCV__"u8);
                         builder.AppendInt32KeyValuePair(&seq, "seq"u8);
                         builder.AppendInt32KeyValuePair(&pSeq, "pSeq"u8);
-                        using (var extsnDataBuilder = global::ElteNo.Instrumentation.StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata))
+                        using (var extensionData = global::ElteNo.Instrumentation.StoreAsimovLogger.TelemetryExtensionDataHelper.Append7081D6955BCD0F95AE88023BE7883911(ref builder.GetPinnableReference(), args.Metadata))
                         {
                             builder.AppendParametersGroup("data"u8, 2);
                             builder.AppendUInt8KeyValuePair((byte*)(&reason), "reason"u8);

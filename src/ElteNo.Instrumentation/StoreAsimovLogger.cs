@@ -159,7 +159,7 @@ namespace ElteNo.Instrumentation
                     return;
                 }
                 ulong privacyTags = ElteNo.Interop.Microsoft.PDT.ProductAndServiceUsage;
-                int exceptionId = (int)args.ExceptionId;
+                int exceptionId = args.ExceptionId;
                 int hResult = args.HResult;
                 int lineNumber = args.LineNumber;
                 var innerExceptionsBuilder = Microsoft.Telemetry.PackedStructArrayBuilder.Create();
