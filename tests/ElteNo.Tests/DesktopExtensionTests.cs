@@ -5,7 +5,7 @@ using Xunit;
 namespace ElteNo.Tests;
 
 /// <summary>
-/// The desktop extension's jobs, each run as the Store runs it (<see cref="DesktopExtension"/>).
+/// The desktop extension's arguments and app-service methods, each run as the Store runs it (<see cref="DesktopExtension"/>).
 /// </summary>
 public sealed class DesktopExtensionTests
 {
