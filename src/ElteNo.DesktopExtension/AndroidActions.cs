@@ -74,7 +74,7 @@ namespace ElteNo.DesktopExtension
             }
 
             // WSA installation prerequisites are complete, so retrieve an AppInstallItem and process it.
-            var query = HttpUtility.ParseQueryString(amazonUri);
+            var query = HttpUtility.ParseQueryString(new Uri(amazonUri).Query);
             string productId = query.Get("productId");
             try
             {
@@ -137,6 +137,13 @@ namespace ElteNo.DesktopExtension
                 Log.LogWarning($"Time-out waiting for app install item status change for productId: {productId}");
                 await Launcher.LaunchUriAsync(new Uri($"ms-windows-store://pdp/?productid={productId}"));
                 
+                return false;
+            }
+
+            if (emulatorInstall.GetCurrentStatus().InstallState == AppInstallState.Canceled)
+            {
+                Log.LogWarning($"App install item was canceled for productId: {productId}");
+                await Launcher.LaunchUriAsync(new Uri($"ms-windows-store://pdp/?productid={productId}"));
                 return false;
             }
 

@@ -1,5 +1,6 @@
 // Stand-in for WinRT's Windows.ApplicationModel.Store.Preview.InstallControl.AppInstallItem: an item of the
-// `installs` state file, which Restart moves on to Completed, writing each state back to the file.
+// `installs` state file, which Restart moves on to Completed, writing each state back to the file, unless the
+// user cancels it there.
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -36,7 +37,7 @@ public sealed class AppInstallItem
 
     /// <summary>
     /// Restarts the install: as the install service does, it moves on asynchronously through the install states
-    /// to Completed, raising <see cref="StatusChanged"/> at each.
+    /// to Completed, raising <see cref="StatusChanged"/> at each; a Canceled written on its line meanwhile stops it there.
     /// </summary>
     public void Restart()
     {
@@ -45,10 +46,18 @@ public sealed class AppInstallItem
             foreach (AppInstallState state in Steps)
             {
                 await Task.Delay(200);
-                _state = state;
                 string path = StandInState.PathOf("installs");
-                File.WriteAllLines(path, File.ReadAllLines(path).Select(line => line.Split('\t')[0] == ProductId ? $"{ProductId}\t{state}" : line));
+                string[] lines = File.ReadAllLines(path);
+
+                // The user cancels the install by writing Canceled on its line: it stops there.
+                bool canceled = _state != AppInstallState.Canceled && lines.Contains($"{ProductId}\t{AppInstallState.Canceled}");
+                _state = canceled ? AppInstallState.Canceled : state;
+                File.WriteAllLines(path, lines.Select(line => line.Split('\t')[0] == ProductId ? $"{ProductId}\t{_state}" : line));
                 StatusChanged?.Invoke(this, null);
+                if (canceled)
+                {
+                    return;
+                }
             }
         });
     }

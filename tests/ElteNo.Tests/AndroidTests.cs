@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace ElteNo.Tests;
@@ -60,6 +62,32 @@ public sealed class CompleteAndroidInstallWithCompletedWsaItemTests
                 "4 WSA is already installed, launch Amazon Appstore",
             ],
             CompleteAndroidInstallWithPendingWsaItemTests.Logged(program));
+    }
+}
+
+public sealed class CompleteAndroidInstallWithCanceledWsaItemTests
+{
+    [Fact]
+    public void OpensTheProductPageOfTheProductIdFirstInTheQuery()
+    {
+        const string Uri = "ms-windows-store-deskext://completeAndroidInstall?productId=9NBLGGH4NNS1&amazonAppId=x";
+        using var program = new DesktopExtension();
+        program.Write("installs", "9P3395VX91NR\tPending");
+
+        // The user cancels the install once it has started.
+        Task cancel = Task.Run(() =>
+        {
+            for (int i = 0; i < 3000 && !program.Read("installs").Contains("9P3395VX91NR\tStarting"); i++)
+            {
+                Thread.Sleep(20);
+            }
+            program.Write("installs", "9P3395VX91NR\tCanceled");
+        });
+
+        Assert.Equal(255, program.Run([Uri]).ExitCode);
+        cancel.Wait();
+        Assert.Equal(["9P3395VX91NR\tCanceled"], program.Read("installs"));
+        Assert.Equal(["ms-windows-store://pdp/?productid=9NBLGGH4NNS1"], program.Read("launched"));
     }
 }
 
