@@ -131,6 +131,10 @@ public sealed class DesktopExtensionTests
         Assert.Equal(["{\"result\":7}"], answers);
         Assert.Equal([$"{Path.Combine(program.Temp, "tool.sh")} 7 more"], program.Read("ran"));
         Assert.Empty(Directory.GetFileSystemEntries(program.Temp));
+
+        // A copy left in the temp folder by an earlier call is overwritten.
+        File.WriteAllText(Path.Combine(program.Temp, "tool.sh"), "left over");
+        Assert.Equal(["{\"result\":7}"], program.Run([], $"{{\"method\":\"RunProcessElevatedAsync\",\"args\":[\"{tool}\",\"7 more\"]}}").Answers);
     }
 
     [Fact]

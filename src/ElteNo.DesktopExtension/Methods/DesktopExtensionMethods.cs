@@ -33,7 +33,7 @@ namespace ElteNo.DesktopExtension.Methods
         public async Task<int> RunProcessElevatedAsync(string path, string arguments)
         {
             string tempFile = Path.Combine(Path.GetTempPath(), Path.GetFileName(path));
-            File.Copy(path, tempFile);
+            File.Copy(path, tempFile, true);
 
             Process process = null;
             try
