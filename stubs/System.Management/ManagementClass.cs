@@ -1,10 +1,12 @@
 // Stand-in for WMI's System.Management.ManagementClass (Mono's throws NotImplementedException).
+using System.ComponentModel;
+
 namespace System.Management;
 
 /// <summary>
 /// A WMI class.
 /// </summary>
-public class ManagementClass
+public class ManagementClass : Component
 {
     private readonly string _className;
 

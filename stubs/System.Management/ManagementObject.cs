@@ -1,5 +1,6 @@
 // Stand-in for WMI's System.Management.ManagementObject (Mono's throws NotImplementedException).
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 
 namespace System.Management;
@@ -7,7 +8,7 @@ namespace System.Management;
 /// <summary>
 /// A WMI object.
 /// </summary>
-public class ManagementObject
+public class ManagementObject : Component
 {
     private readonly Dictionary<string, object> _properties;
 

@@ -7,11 +7,20 @@ namespace System.Management;
 /// <summary>
 /// The objects a query or a class gave.
 /// </summary>
-public class ManagementObjectCollection : IEnumerable
+public class ManagementObjectCollection : IEnumerable, IDisposable
 {
     private readonly List<ManagementObject> _objects;
 
     internal ManagementObjectCollection(List<ManagementObject> objects) => _objects = objects;
 
-    public IEnumerator GetEnumerator() => _objects.GetEnumerator();
+    public IEnumerator<ManagementObject> GetEnumerator() => _objects.GetEnumerator();
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+    /// <summary>
+    /// Releases the query's results: here a list, which holds nothing to release.
+    /// </summary>
+    public void Dispose()
+    {
+    }
 }

@@ -1,5 +1,6 @@
 // Stand-in for WMI's System.Management.ManagementObjectSearcher, ManagementScope and ObjectQuery (Mono's
 // throw NotImplementedException). Queries are `SELECT * FROM class`, with an optional `WHERE Name="…"`.
+using System.ComponentModel;
 using System.Text.RegularExpressions;
 
 namespace System.Management;
@@ -27,7 +28,7 @@ public class ObjectQuery
 /// <summary>
 /// Runs a WMI query.
 /// </summary>
-public class ManagementObjectSearcher
+public class ManagementObjectSearcher : Component
 {
     private readonly ObjectQuery _query;
 

@@ -133,7 +133,7 @@ public sealed class VmPlatformTests
     {
         using var program = new DesktopExtension();
         string[] flags = File.ReadLines("/proc/cpuinfo").Where(line => line.StartsWith("flags")).SelectMany(line => line.Split(':')[1].Split(' ')).ToArray();
-        bool arm = RuntimeInformation.ProcessArchitecture is Architecture.Arm or Architecture.Arm64;
+        bool arm = RuntimeInformation.OSArchitecture is Architecture.Arm or Architecture.Arm64;
 
         string expected = arm || flags.Intersect(["hypervisor", "vmx", "svm"]).Any() ? "true" : "false";
         Assert.Equal([$"{{\"result\":{expected}}}"], program.Run([], "{\"method\":\"IsVirtualizationEnabledAsync\",\"args\":[]}").Answers);

@@ -41,7 +41,7 @@ namespace ElteNo.DesktopExtension.Methods
                     @"SOFTWARE\Microsoft\Windows\CurrentVersion\RunOnce", true);
                 if (rebootRegistry != null)
                 {
-                    rebootRegistry.CreateSubKey("AndroidPendingReboot");
+                    rebootRegistry.CreateSubKey("AndroidPendingReboot")?.Dispose();
                     Log.LogInformation("Created regkey for \"AndroidPendingReboot\" under RunOnce");
                 }
 
@@ -75,13 +75,14 @@ namespace ElteNo.DesktopExtension.Methods
 
         public async System.Threading.Tasks.Task<bool> IsVMPlatformEnabledAsync()
         {
-            var searcher = new System.Management.ManagementObjectSearcher(
+            using var searcher = new System.Management.ManagementObjectSearcher(
                 new System.Management.ManagementScope(@"\\.\ROOT\cimv2"),
                 new System.Management.ObjectQuery(
                     "SELECT * FROM Win32_OptionalFeature Where Name=\"VirtualMachinePlatform\""));
+            using var features = searcher.Get();
             var virtualMachinePlatformEnabled = false;
 
-            foreach (System.Management.ManagementObject virtualMachinePlatform in searcher.Get())
+            foreach (System.Management.ManagementObject virtualMachinePlatform in features)
             {
                 var installState = virtualMachinePlatform.GetPropertyValue("InstallState");
                 if (installState is uint state)
@@ -118,7 +119,7 @@ namespace ElteNo.DesktopExtension.Methods
         {
             try
             {
-                var osArchitecture = RuntimeInformation.ProcessArchitecture;
+                var osArchitecture = RuntimeInformation.OSArchitecture;
                 if (osArchitecture == Architecture.Arm || osArchitecture == Architecture.Arm64)
                 {
                     // Virtualization flags are incorrectly reported on Arm Windows 11 machines.
@@ -127,11 +128,12 @@ namespace ElteNo.DesktopExtension.Methods
                     return true;
                 }
 
-                var computerSystem = new System.Management.ManagementObject("ROOT\\CIMV2:Win32_ComputerSystem.Name='" + Environment.MachineName + "'");
+                using var computerSystem = new System.Management.ManagementObject("ROOT\\CIMV2:Win32_ComputerSystem.Name='" + Environment.MachineName + "'");
                 var isHypervisorPresent = (computerSystem.GetPropertyValue("HypervisorPresent") as bool?) ?? false;
 
-                var processor = new System.Management.ManagementClass("ROOT\\CIMV2:Win32_Processor");
-                var cpu = GetFirstItem(processor.GetInstances());
+                using var processor = new System.Management.ManagementClass("ROOT\\CIMV2:Win32_Processor");
+                using var processors = processor.GetInstances();
+                using var cpu = GetFirstItem(processors);
                 if (cpu == null)
                 {
                     throw new EntryPointNotFoundException();
@@ -252,7 +254,7 @@ namespace ElteNo.DesktopExtension.Methods
                 return null;
             }
 
-            var enumeration = collection.GetEnumerator();
+            using var enumeration = collection.GetEnumerator();
 
             if (enumeration.MoveNext())
             {
