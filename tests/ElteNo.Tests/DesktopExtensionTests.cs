@@ -126,7 +126,8 @@ public sealed class DesktopExtensionTests
         File.WriteAllText(tool, "#!/bin/sh\necho \"$0 $*\" > \"$STANDIN_DIR/ran\"\nexit $1\n");
         File.SetUnixFileMode(tool, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
 
-        var (_, answers) = program.Run([], $"{{\"method\":\"RunProcessElevatedAsync\",\"args\":[\"{tool}\",\"7 more\"]}}");
+        string request = $"{{\"method\":\"RunProcessElevatedAsync\",\"args\":[\"{tool}\",\"7 more\"]}}";
+        var (_, answers) = program.Run([], request);
 
         Assert.Equal(["{\"result\":7}"], answers);
         Assert.Equal([$"{Path.Combine(program.Temp, "tool.sh")} 7 more"], program.Read("ran"));
@@ -134,7 +135,7 @@ public sealed class DesktopExtensionTests
 
         // A copy left in the temp folder by an earlier call is overwritten.
         File.WriteAllText(Path.Combine(program.Temp, "tool.sh"), "left over");
-        Assert.Equal(["{\"result\":7}"], program.Run([], $"{{\"method\":\"RunProcessElevatedAsync\",\"args\":[\"{tool}\",\"7 more\"]}}").Answers);
+        Assert.Equal(["{\"result\":7}"], program.Run([], request).Answers);
     }
 
     [Fact]
